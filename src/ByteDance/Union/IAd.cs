@@ -1,0 +1,25 @@
+using UnityEngine;
+
+namespace ByteDance.Union
+{
+    /// <summary>
+    /// Vertical is 0, so an unassigned AdOrientation defaults to it.
+    /// </summary>
+    public enum AdOrientation
+    {
+        Vertical = 0,
+        Horizontal = 1
+    }
+
+	public enum AdSlotType
+	{
+		Banner = 0,
+		InteractionAd = 1,
+		Splash = 2,
+		CachedSplash = 3,
+		Feed = 4,
+		RewardVideo = 5,
+		FullScreenVideo = 6,
+		DrawFeed = 7
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Game
+{
+    public class GameFsm : MonoBehaviour
+    {
+
+
+
+    }
+}
