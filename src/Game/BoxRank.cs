@@ -55,7 +55,7 @@ namespace Game
         private void OnResponseRank(HDResponseRank resp)
         {
             Debug.Log(ExtendCommon.GetVariablesString<HDResponseRank>(resp));
-            if (resp.Result == AckResult.Ok)
+            if (resp.Result == EnumMessageCode.Ok)
             {
                 RefreshMyRank(resp.Myrank, resp.Myname, resp.Mystar, resp.Myimg);
                 RefreshRank(resp);

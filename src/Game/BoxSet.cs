@@ -1,6 +1,7 @@
 using System;
 using Common;
-using Game.Data.GameSave;
+using Game.Data;
+using static Game.Data.GameSave;
 using Network;
 using UnityEngine;
 using UnityEngine.UI;

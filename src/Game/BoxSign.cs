@@ -128,7 +128,7 @@ namespace Game
         {
             UIManager.Instance.HideLoading(gameObject.name);
             Debug.Log(resp.GetVariablesString());
-            if (resp.Result == EnumRetCode.RET_OK)
+            if (resp.Result == EnumMessageCode.Ok)
             {
                 // The reply is kept so the sign buttons can check Today later.
                 data = resp;
@@ -148,7 +148,7 @@ namespace Game
         void OnRespSininExcute(HDResponseSigninExecute resp)
         {
             Debug.Log(resp.GetVariablesString());
-            if (resp.Result == EnumRetCode.RET_OK)
+            if (resp.Result == EnumMessageCode.Ok)
             {
                 Refresh(resp.SigninItem);
                 RefreshSignBtn(true);

@@ -45,7 +45,7 @@ namespace Game
             foreach (var item in cellPrefabs)
             {
                 CellGeneric cellGeneric = item.GetComponent<CellGeneric>();
-                if (cellGeneric.tagGeneric != CellGenericTag.NONE)
+                if (cellGeneric.tagGeneric != CellGenericTag.None)
                 {
                     if (!cellTagDict.ContainsKey(cellGeneric.tagGeneric))
                     {

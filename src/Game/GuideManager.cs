@@ -2,7 +2,7 @@ using UnityEngine;
 using Sollavan;
 using Network;
 using Common;
-using Game.Data.GameSave;
+using static Game.Data.GameSave;
 using Game.Battle;
 using System;
 using System.Collections.Generic;
@@ -212,7 +212,7 @@ namespace Game
                     {
                         // If no grape cell is found, the zero-size default rectangle is used.
                         Rect rect = new Rect();
-                        foreach (var item in battleFsm.GridsManager)
+                        foreach (GridGeneric item in battleFsm.GridsManager)
                         {
                             if (item.cell != null && item.cell.tagGeneric == CellGenericTag.Grape)
                             {
@@ -258,7 +258,7 @@ namespace Game
                     waitGuideFunc.Add(() =>
                     {
                         Rect rect = new Rect();
-                        foreach (var item in battleFsm.GridsManager)
+                        foreach (GridGeneric item in battleFsm.GridsManager)
                         {
                             if (item.cell != null && item.cell.tagExtra == CellExtraTag.Arcon)
                             {

@@ -11,7 +11,7 @@ namespace Game
 
         public override bool Use(BattleFsm fsm, GridGeneric grid, BattleItem battleItem)
         {
-            if (BattleFsm.CurrentState.stateType == GameStateType.NORMAL && grid != null)
+            if (BattleFsm.CurrentState.stateType == BattleState.WaitingOperation && grid != null)
             {
                 string guid = GameConfs.Instance.CellConfs.GetCellPrefab("CellCandy").GetComponent<CellGeneric>().guid;
 

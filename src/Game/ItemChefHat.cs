@@ -12,13 +12,13 @@ namespace Game
 
         public override bool Use(BattleFsm fsm, GridGeneric grid, BattleItem battleItem)
         {
-            if (BattleFsm.CurrentState.stateType == GameStateType.NORMAL && grid != null)
+            if (BattleFsm.CurrentState.stateType == BattleState.WaitingOperation && grid != null)
             {
 
                 var classify = new Dictionary<string, List<GridGeneric>>();
-                foreach (var item in fsm.GridsManager)
+                foreach (GridGeneric item in fsm.GridsManager)
                 {
-                    if (!item.IsEmpty() && item.cell.tagGeneric != CellGenericTag.NONE)
+                    if (!item.IsEmpty() && item.cell.tagGeneric != CellGenericTag.None)
                     {
                         if (!classify.ContainsKey(item.cell.guid))
                         {

@@ -15,7 +15,7 @@ namespace Game
             EventManager.Instance.AddListener(Events.Event_Net_ReconnectFail, OnReconnectFail);
 
             NetManager.Instance.TryGetVersion();
-            UIManager.Instance.ShowLoading(name, () => { return; });
+            UIManager.Instance.ShowLoading(name, () => { return; }, 30);
             BgMusicManager.Instance.ChangeMusic("主界面");
 
         }
@@ -35,7 +35,7 @@ namespace Game
 
             UIManager.Instance.HideLoading(name);
 
-            if (msg.Result == HDResponseVersion.Types.HDResultVersion.VersionSuccess)
+            if (msg.Result == EnumMessageCode.Ok)
             {
                 if (msg.Version > GameConfs.bundleVersion)
                 {

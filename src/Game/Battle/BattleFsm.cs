@@ -153,7 +153,7 @@ namespace Game.Battle
         {
             if (item.pointerData != null)
             {
-                foreach (var grid in girdsManager)
+                foreach (GridGeneric grid in girdsManager)
                 {
                     if (RectTransformUtility.RectangleContainsScreenPoint(grid.GetComponent<RectTransform>(), item.pointerData.position, Camera.main))
                     {

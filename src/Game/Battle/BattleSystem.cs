@@ -1,9 +1,7 @@
 using UnityEngine;
 using DG.Tweening;
-using UI;
 using Common;
 using Game.Data;
-using cfg;
 
 namespace Game.Battle
 {

@@ -86,9 +86,9 @@ namespace Game.Battle
         
         public void ResetState()
         {
-            // An occupied grid starts as WaitingCrush, which makes it eligible for matching; an
-            // empty grid stays Normal and is skipped.
-            gridState = cell == null ? GridState.Normal : GridState.WaitingCrush;
+            // An occupied grid starts as Normal, which makes it eligible for matching; an empty
+            // grid is Empty and is skipped.
+            gridState = cell == null ? GridState.Empty : GridState.Normal;
         }
 
         public bool IsEmpty()
@@ -103,7 +103,7 @@ namespace Game.Battle
 
         public bool CheckMatch(List<GridGeneric> list)
         {
-            if(gridState == GridState.Normal)
+            if(IsEmpty())
                 return false;
             if (!cell.Check(this))
             {

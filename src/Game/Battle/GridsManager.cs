@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Game.Data;
-using Sirenix.Utilities;
 using UnityEngine;
 using UnityEngine.UI;
 using Debug = UnityEngine.Debug;

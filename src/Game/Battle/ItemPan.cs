@@ -14,7 +14,7 @@ namespace Game.Battle
 
         public override bool Use(BattleFsm fsm, GridGeneric grid, BattleItem battleItem)
         {
-            if (BattleFsm.CurrentState.stateType == BattleState.StateType.Idle && grid != null && !grid.IsEmpty() && grid.cell.tagGeneric != CellGenericTag.None)
+            if (BattleFsm.CurrentState.stateType == BattleState.WaitingOperation && grid != null && !grid.IsEmpty() && grid.cell.tagGeneric != CellGenericTag.None)
             {
                 grid.Crush();
                 GameObject go = GameObject.Instantiate(effectGO, grid.transform);

@@ -110,7 +110,7 @@ namespace Game.Title
         {
             // On success the overlay stays up until the game data reply arrives. On failure the
             // saved wxID is cleared, so the next try asks for a new WeChat code.
-            if (msg.Result == EnumRetCode.RET_OK)
+            if (msg.Result == EnumMessageCode.Ok)
             {
                 GameSave.UpdateUserDataFromServer(msg);
                 GameSave.SavePlayerData();
