@@ -46,5 +46,4 @@ public class PointerEventData : BaseEventData
     public Vector2 position { get; set; }
     public Vector2 delta { get; set; }
     public Vector2 pressPosition { get; set; }
-    public bool dragging { get; set; }
 }

@@ -24,8 +24,6 @@ public abstract class UnityEventBase
     [SerializeField] List<PersistentCall> m_Calls = new();
     [NonSerialized] protected Delegate runtime;
 
-    public void RemoveAllListeners() => runtime = null;
-
     protected void AddPersistent(Delegate call)
     {
         if (!(call.Target is Object target))

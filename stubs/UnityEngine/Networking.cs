@@ -21,7 +21,6 @@ public class UnityWebRequest : IDisposable
     public DownloadHandler downloadHandler { get; set; }
     public Result result { get; private set; }
     public string error { get; private set; }
-    public long responseCode { get; private set; }
 
     // Yield the operation in a coroutine: it resumes once the bytes are read (or failed).
     public UnityWebRequestAsyncOperation SendWebRequest()
@@ -40,9 +39,8 @@ public class UnityWebRequest : IDisposable
                 else
                 {
                     var resp = await http.GetAsync(uri);
-                    responseCode = (long)resp.StatusCode;
                     data = await resp.Content.ReadAsByteArrayAsync();
-                    error = resp.IsSuccessStatusCode ? null : "HTTP/1.1 " + responseCode;
+                    error = resp.IsSuccessStatusCode ? null : "HTTP/1.1 " + (int)resp.StatusCode;
                 }
                 result = error != null ? Result.ProtocolError
                     : (error = downloadHandler?.Receive(data, url)) == null ? Result.Success : Result.DataProcessingError;

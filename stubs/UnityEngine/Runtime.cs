@@ -78,8 +78,6 @@ public static class PlayerPrefs
 
     public static int GetInt(string key, int defaultValue = 0) => Data().TryGetValue(key, out var v) && int.TryParse(v, out var i) ? i : defaultValue;
     public static void SetInt(string key, int value) => Set(key, value.ToString());
-    public static string GetString(string key, string defaultValue = "") => Data().TryGetValue(key, out var v) ? v : defaultValue;
-    public static void SetString(string key, string value) => Set(key, value ?? "");
     internal static void Reload() => values = null;
 }
 

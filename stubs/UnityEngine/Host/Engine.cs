@@ -91,13 +91,16 @@ public static class Engine
             }
         }
         ResumeRoutines();
-        try
+        foreach (var hook in Updating?.GetInvocationList() ?? new Delegate[0])
         {
-            Updating?.Invoke(deltaTime);
-        }
-        catch (Exception e)
-        {
-            Report(e);
+            try
+            {
+                ((Action<float>)hook)(deltaTime);
+            }
+            catch (Exception e)
+            {
+                Report(e);
+            }
         }
         FlushDestroy();
         FlushStart();

@@ -43,7 +43,6 @@ public static class Touch
         var end = Owner<IEndDragHandler>(go);
         Send<IPointerDownHandler>(Owner<IPointerDownHandler>(go), h => h.OnPointerDown(data));
         Send<IBeginDragHandler>(Owner<IBeginDragHandler>(go), h => h.OnBeginDrag(data), true);
-        data.dragging = true;
         for (int i = 1; i <= 5; i++)
         {
             Vector2 p = from + (to - from) * (i / 5f);
@@ -52,7 +51,6 @@ public static class Touch
             Send<IDragHandler>(drag, h => h.OnDrag(data));
             Engine.Step(1f / 30);
         }
-        data.dragging = false;
         Send<IEndDragHandler>(end, h => h.OnEndDrag(data));
         Send<IPointerUpHandler>(up, h => h.OnPointerUp(data));
     }
@@ -182,38 +180,15 @@ public static class ScreenPrinter
 
     static string Describe(GameObject go)
     {
-        var sb = new StringBuilder();
-        foreach (var c in go.components)
+        return string.Concat(go.components.Where(c => !(c is Behaviour b) || b.enabled).Select(c => c switch
         {
-            if (c is Behaviour b && !b.enabled)
-            {
-                continue;
-            }
-            if (c is Text t)
-            {
-                sb.Append(" \"").Append(t.text.Replace("\n", "\\n")).Append('"');
-            }
-            else if (c is Image i && i.sprite != null)
-            {
-                sb.Append(" img=").Append(i.sprite.name).Append(i.fillAmount < 1 ? " fill=" + i.fillAmount.ToString("0.##", CultureInfo.InvariantCulture) : "");
-            }
-            else if (c is SpriteRenderer r && r.sprite != null)
-            {
-                sb.Append(" img=").Append(r.sprite.name);
-            }
-            else if (c is Button btn)
-            {
-                sb.Append(btn.interactable ? " [button]" : " [button off]");
-            }
-            else if (c is IDragHandler || c is IBeginDragHandler)
-            {
-                sb.Append(" [drag]");
-            }
-            else if (c is IPointerClickHandler || c is IPointerDownHandler)
-            {
-                sb.Append(" [tap]");
-            }
-        }
-        return sb.ToString();
+            Text t => " \"" + t.text.Replace("\n", "\\n") + "\"",
+            Image i when i.sprite != null => " img=" + i.sprite.name + (i.fillAmount < 1 ? " fill=" + i.fillAmount.ToString("0.##", CultureInfo.InvariantCulture) : ""),
+            SpriteRenderer r when r.sprite != null => " img=" + r.sprite.name,
+            Button btn => btn.interactable ? " [button]" : " [button off]",
+            IDragHandler or IBeginDragHandler => " [drag]",
+            IPointerClickHandler or IPointerDownHandler => " [tap]",
+            _ => ""
+        }));
     }
 }
