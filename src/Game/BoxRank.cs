@@ -57,10 +57,10 @@ namespace Game
             Debug.Log(ExtendCommon.GetVariablesString<HDResponseRank>(resp));
             if (resp.Result == EnumMessageCode.Ok)
             {
-                RefreshMyRank(resp.Myrank, resp.Myname, resp.Mystar, resp.Myimg);
-                RefreshRank(resp);
                 // The player's own row becomes visible only after an Ok response.
                 myRank.SetActive(true);
+                RefreshMyRank(resp.Myrank, resp.Myname, resp.Mystar, resp.Myimg);
+                RefreshRank(resp);
             }
         }
 

@@ -147,7 +147,15 @@ namespace Network
                 client = null;
                 if (old != null && old.IsConnected)
                 {
-                    old.Disconnect();
+                    try
+                    {
+                        old.Disconnect();
+                    }
+                    catch (Exception e)
+                    {
+                        // The link broke before its drop was noticed: it is closed anyway.
+                        Debug.LogWarning("NetManager: disconnect: " + e.Message);
+                    }
                 }
             }
         }

@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.CompilerServices;
 using Game.Data;
 using Start;
@@ -50,10 +53,19 @@ namespace Game.Tests
             Engine.LoadScene(scene);
             Until(() => EventManager.Instance != null);
             // GameSave loads the save and listens to the new EventManager in its static
-            // constructor, which runs once a process: later runs run it again.
+            // constructor, which runs once a process: later runs empty its fields and run it again
+            // (TypeInitializer.Invoke does nothing once the type is initialized, so it is called in IL).
             if (saveLoaded)
             {
-                typeof(GameSave).TypeInitializer.Invoke(null, null);
+                foreach (FieldInfo f in typeof(GameSave).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => !f.IsInitOnly))
+                {
+                    f.SetValue(null, null);
+                }
+                var cctor = new DynamicMethod("RerunGameSave", null, Type.EmptyTypes, typeof(GameSave).Module, true);
+                ILGenerator il = cctor.GetILGenerator();
+                il.Emit(OpCodes.Call, typeof(GameSave).TypeInitializer);
+                il.Emit(OpCodes.Ret);
+                ((Action)cctor.CreateDelegate(typeof(Action)))();
             }
             RuntimeHelpers.RunClassConstructor(typeof(GameSave).TypeHandle);
             saveLoaded = true;

@@ -274,13 +274,15 @@ namespace Game.Battle
                 PreAreas.randPool = GameConfs.Instance.CellConfs.RandPool;
             }
 
-            PreAreas.ResetPreCells(conf.preList);
-            PreAreas.ResetPreCubes();
-
             levelData.targetList = conf.targetList;
             levelData.step1 = conf.step1;
             levelData.step2 = conf.step2;
             levelData.step3 = conf.step3;
+
+            // The step thresholds are set first: the refill counts a step, and its star check
+            // reads them (after a restart, when the step listener is already on).
+            PreAreas.ResetPreCells(conf.preList);
+            PreAreas.ResetPreCubes();
             TopUI.RefreshScore(levelData.score);
             TopUI.InitTargets(conf.targetList);
             {

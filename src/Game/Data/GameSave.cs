@@ -155,6 +155,8 @@ namespace Game.Data
             playerData = new GameDataPlayer();
             gameDataItem = new GameDataItem();
             recordData = new GameRecordSave();
+            DeleteFile(PlayerDataPath);
+            DeleteFile(RecordDataPath);
         }
 
         public static bool IsSigned() {
