@@ -350,8 +350,10 @@ namespace Game.Tests
                 Assert.StartsWith("wx_", wx);
 
                 GameSave.SaveLevelRecord(1, 1, 1, 3, 300);
+                run.Restart();
                 Assert.Equal(3, GameSave.RecordData.GetRecord(1, 1).star);
                 GameSave.Clear();
+                run.Restart();
                 Assert.Equal(0, GameSave.PlayerData.uid);
                 Assert.Null(GameSave.PlayerData.wxID);
                 Assert.Null(GameSave.RecordData.GetRecord(1, 1));

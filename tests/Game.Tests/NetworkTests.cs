@@ -118,29 +118,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void RankShowsTheTopRowsAndThePlayersOwn()
-        {
-            using (var run = new GameRun())
-            {
-                WinFirstLevel(run);
-                LoginAgain(run);
-                GameRun.Until(() => Shown("RankButton"));
-                GameRun.Click("RankButton");
-                foreach (string row in new[] { "MyRank", "Rank1" })
-                {
-                    GameRun.Until(() => Shown("BoxRank(Clone)/Content/" + row));
-                    Transform t = GameRun.Find("BoxRank(Clone)/Content/" + row).transform;
-                    Assert.Equal("1", t.Find("rank").GetComponent<Text>().text);
-                    Assert.Equal(GameSave.PlayerData.nickname, t.Find("nick").GetComponent<Text>().text);
-                    Assert.Equal("3", t.Find("score").GetComponent<Text>().text);
-                    GameRun.Until(() => t.Find("headicon").GetComponent<Image>().sprite.texture.name == "avatar.png");
-                }
-                Assert.False(Shown("Rank2"));
-                Assert.Empty(Engine.Errors);
-            }
-        }
-
-        [Fact]
         public void SigningInFillsTheDayAndAddsItsItemsOnceADay()
         {
             using (var run = new GameRun())

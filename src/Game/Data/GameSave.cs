@@ -145,6 +145,7 @@ namespace Game.Data
         //chapter:章节 gamelevel：关卡 gamelevelserial：连续编号 star:星星 score：分数 forcesync：是否强行立即同步
         public static void SaveLevelRecord(int chapter,int gamelevel,int gamelevelserial,int star,long score,bool forcesync=false) {
             recordData.SaveLevelRecord(chapter,gamelevel,gamelevelserial,star,score,forcesync);
+            SaveRecordData();
         }
         static void OnRespItemData(HDResponseItem msg) {
             Debug.Log(msg.GetVariablesString());
