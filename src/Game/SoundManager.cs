@@ -78,8 +78,6 @@ namespace Game
             {
                 _mute = true;
             }
-            // At startup the saved setting is applied through FMOD's global event mute.
-            FMODUnity.RuntimeManager.MuteAllEvents(_mute);
         }
 
         public void PlaySound(string soundName)

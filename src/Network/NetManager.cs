@@ -47,6 +47,9 @@ namespace Network
         private readonly object gate = new object();
         // Parsed replies (IMessage) and net events (string) waiting for the main thread.
         private readonly ConcurrentQueue<object> inbox = new ConcurrentQueue<object>();
+        // Requests not sent yet, in order: they go out once the link is up, or end in Event_Net_ReconnectFail.
+        private readonly Queue<IMessage> pending = new Queue<IMessage>();
+        private bool reconnecting;
         private MqttClient client;
         private string sessionId = "";
         private volatile bool closing;
@@ -57,7 +60,7 @@ namespace Network
             DontDestroyOnLoad(gameObject);
             if (!Connect())
             {
-                Task.Run(Reconnect);
+                StartReconnect();
             }
         }
 
@@ -162,16 +165,55 @@ namespace Network
 
         private void Send(IMessage msg)
         {
-            try
+            lock (gate)
             {
+                pending.Enqueue(msg);
                 if (Connect())
                 {
-                    client.Publish(ProtoDic.GetMessageTopic(msg.GetType()), msg.ToByteArray());
+                    Flush();
                 }
+                else
+                {
+                    StartReconnect();
+                }
+            }
+        }
+
+        // Sends the waiting requests in order; one that cannot go out stays first for the next link.
+        private void Flush()
+        {
+            lock (gate)
+            {
+                while (pending.Count > 0 && Publish(pending.Peek()))
+                {
+                    pending.Dequeue();
+                }
+            }
+        }
+
+        private bool Publish(IMessage msg)
+        {
+            try
+            {
+                client.Publish(ProtoDic.GetMessageTopic(msg.GetType()), msg.ToByteArray());
+                return true;
             }
             catch (Exception e)
             {
                 Debug.LogWarning("NetManager: " + msg.GetType().Name + " not sent: " + e.Message);
+                return false;
+            }
+        }
+
+        private void StartReconnect()
+        {
+            lock (gate)
+            {
+                if (!reconnecting)
+                {
+                    reconnecting = true;
+                    Task.Run(Reconnect);
+                }
             }
         }
 
@@ -225,10 +267,11 @@ namespace Network
                 return;
             }
             inbox.Enqueue(Events.Event_Net_Disconnected);
-            Task.Run(Reconnect);
+            StartReconnect();
         }
 
-        // Worker thread: a few tries, then the session is resumed with HDRequestReconnection.
+        // Worker thread: a few tries, then the session is resumed with HDRequestReconnection and the
+        // waiting requests go out.
         private void Reconnect()
         {
             for (int i = 0; i < reconnectTries; i++)
@@ -236,21 +279,31 @@ namespace Network
                 Thread.Sleep((int)(reconnectDelay * 1000));
                 if (closing)
                 {
-                    return;
+                    break;
                 }
                 if (Connect())
                 {
-                    string session = sessionId;
-                    if (string.IsNullOrEmpty(session))
+                    lock (gate)
                     {
-                        inbox.Enqueue(Events.Event_Net_Reconnected);
-                    }
-                    else
-                    {
-                        Send(new HDRequestReconnection { Sessionid = session });
+                        reconnecting = false;
+                        string session = sessionId;
+                        if (string.IsNullOrEmpty(session))
+                        {
+                            inbox.Enqueue(Events.Event_Net_Reconnected);
+                        }
+                        else
+                        {
+                            Publish(new HDRequestReconnection { Sessionid = session });
+                        }
+                        Flush();
                     }
                     return;
                 }
+            }
+            lock (gate)
+            {
+                reconnecting = false;
+                pending.Clear();
             }
             if (!closing)
             {

@@ -314,6 +314,28 @@ namespace Game.Tests
                     InOrder(muted, "start event:/音效/烹饪2 volume 0", "stop event:/音效/烹饪", "stop event:/背景音乐/游戏中", "start event:/背景音乐/主界面 volume 0");
                     Assert.DoesNotContain("[FMOD] play", muted);
                     Assert.DoesNotContain("volume event:/背景音乐/主界面 1", muted);
+
+                    // Sound off saved, music on: the next start plays the music and, in battle, no
+                    // effect until sound is switched on.
+                    Title(run);
+                    GameRun.Click("BoxSign(Clone)/Content/CloseButton");
+                    GameRun.Click("HeadIcon");
+                    GameRun.Click("MusicSwitch");
+                    log.GetStringBuilder().Clear();
+                    Title(run);
+                    GameRun.Click("StartButton");
+                    Touch.Click(GameRun.Find("Pages").transform.GetChild(0).Find("Levels").GetChild(0).Find("Normal").gameObject);
+                    GameRun.Until(() => Shown("PreCubes1"));
+                    Touch.Drag(GameRun.Find("PreCubes1"), new Vector2(540, 1000));
+                    GameRun.Until(() => Shown("NextButton") && !Shown("Spinner"));
+                    string silent = log.ToString();
+                    InOrder(silent, "start event:/背景音乐/主界面 volume 0", "volume event:/背景音乐/主界面 1", "start event:/背景音乐/游戏中 volume 0");
+                    Assert.DoesNotContain("[FMOD] play", silent);
+                    Esc();
+                    Esc();
+                    GameRun.Click("SoundSwitch");
+                    SoundManager.Instance.PlaySound("消除");
+                    InOrder(log.ToString(), "play event:/音效/消除");
                     Assert.Empty(Engine.Errors);
                 }
             }

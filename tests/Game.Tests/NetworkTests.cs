@@ -180,6 +180,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AGameStartedBeforeItsServerShowsTheTitleOnceTheServerComesUp()
+        {
+            using (var run = new GameRun())
+            {
+                run.Server.Stop();
+                run.Restart();
+                Engine.Run(0.5f);
+                var again = GameServer.Start(run.Server.Port);
+                try
+                {
+                    GameRun.Until(() => Shown("LoginLayer/WechatLoginButton"));
+                    Assert.False(Shown(Tip));
+                }
+                finally
+                {
+                    again.Stop();
+                }
+                Assert.Empty(Engine.Errors);
+            }
+        }
+
+        [Fact]
         public void AServerThatForgotTheSessionRefusesTheReconnectionAtOnce()
         {
             using (var run = new GameRun())
