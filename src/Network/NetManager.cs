@@ -179,15 +179,12 @@ namespace Network
             }
         }
 
-        // Sends the waiting requests in order; one that cannot go out stays first for the next link.
+        // Under gate: sends the waiting requests in order; one that cannot go out stays first for the next link.
         private void Flush()
         {
-            lock (gate)
+            while (pending.Count > 0 && Publish(pending.Peek()))
             {
-                while (pending.Count > 0 && Publish(pending.Peek()))
-                {
-                    pending.Dequeue();
-                }
+                pending.Dequeue();
             }
         }
 
