@@ -211,7 +211,7 @@ namespace Game
             {
                 return;
             }
-
+            _nowBgSound = soundName;
 
             StopAllCoroutines();
             StartCoroutine(DoChange(SOUND_PRE + soundName));
@@ -286,12 +286,12 @@ namespace Game
         IEnumerator DoFadeIn(FMOD.Studio.EventInstance bgE)
         {
             var add = 1f / _fadeTime;
-            // After a full fade out _nowVolume is 0, so the ramp runs 0 to 1 over _fadeTime.
+            // The ramp runs 0 to 1 over _fadeTime.
             bgE.setVolume(0);
             bgE.start();
 
             float t = 0;
-            float value = _nowVolume;
+            float value = 0;
             while (t < _fadeTime)
             {
                 t += Time.deltaTime;

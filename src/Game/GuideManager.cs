@@ -74,6 +74,9 @@ namespace Game
                                     guide1 = true;
                                     waitGuideFunc.Add(() =>
                                     {
+                                        // Later waiting events queue the tip again while the cube
+                                        // stays, so a copy finds it seen.
+                                        if (PlayerData.IsGuide(1)) return;
                                         // The rectangle is built when the step runs rather than
                                         // when it is queued, so it uses the cube's position at
                                         // show time.
@@ -89,6 +92,7 @@ namespace Game
                                     guide2 = true;
                                     waitGuideFunc.Add(() =>
                                     {
+                                        if (PlayerData.IsGuide(2)) return;
                                         Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWitdh(), preCube.transform.GetHeight());
                                         ShowGuide(2, rect);
                                     });
@@ -99,6 +103,7 @@ namespace Game
                                     guide3 = true;
                                     waitGuideFunc.Add(() =>
                                     {
+                                        if (PlayerData.IsGuide(3)) return;
                                         Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWitdh(), preCube.transform.GetHeight());
                                         ShowGuide(3, rect);
                                     });

@@ -38,7 +38,7 @@ namespace Game
                     go.AddComponent<SpriteRenderer>().sprite = effectSprite;
                     go.GetComponent<SpriteRenderer>().sortingOrder = 99;
                     go.transform.position = battleItem.transform.position;
-                    go.transform.localEulerAngles = new Vector3(0, 0, -90 + Vector3.Angle(item.transform.position - go.transform.position, new Vector3(0, 1, (item.transform.position - go.transform.position).z)));
+                    go.transform.localEulerAngles = new Vector3(0, 0, -90 + Vector3.Angle(item.transform.position - go.transform.position, new Vector3(0, 1, (item.transform.position - go.transform.position).z)) * Mathf.Sign(go.transform.position.x - item.transform.position.x));
 
                     go.transform.DOMove(item.transform.position, 0.6f).SetEase(Ease.Linear).onComplete += () => {
                         GameObject.Destroy(go);

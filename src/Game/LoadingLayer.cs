@@ -59,18 +59,24 @@ namespace Game
                     callList[item.Key].delay -= step;
                     if (callList[item.Key].delay <= 0)
                     {
-                        if (item.Value.call != null)
-                        {
-                            item.Value.call();//回调
-                        }
-                        // Keys are removed after the loop, because removing from a Dictionary
-                        // while enumerating it throws.
+                        // Keys are removed and called back after the loop, because removing from
+                        // a Dictionary while enumerating it throws, and a callback may show or
+                        // hide entries.
                         tmpList.Add(item.Key);
                     }
                 }
                 foreach (var item in tmpList)
                 {
-                    callList.Remove(item);
+                    CallFunc due;
+                    // An earlier callback may have hidden this entry or shown it anew.
+                    if (callList.TryGetValue(item, out due) && due.delay <= 0)
+                    {
+                        callList.Remove(item);
+                        if (due.call != null)
+                        {
+                            due.call();//回调
+                        }
+                    }
                 }
                 // Hiding deactivates the object, which also ends this loop.
                 if (callList.Count == 0)

@@ -27,6 +27,8 @@ namespace Game
 
         void OnDestroy()
         {
+            EventManager.Instance.RemoveListener<HDResponseVersion>(OnRespVersion);
+            EventManager.Instance.RemoveListener(Events.Event_Net_ReconnectFail, OnReconnectFail);
         }
 
         void OnRespVersion(HDResponseVersion msg)

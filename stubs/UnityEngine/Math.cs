@@ -159,6 +159,7 @@ public static class Mathf
     public static int Abs(int i) => Math.Abs(i);
     public static float Max(float a, float b) => Math.Max(a, b);
     public static int Max(int a, int b) => Math.Max(a, b);
+    public static float Sign(float f) => f >= 0 ? 1 : -1;
     public static float Clamp(float v, float min, float max) => v < min ? min : v > max ? max : v;
     public static int Clamp(int v, int min, int max) => v < min ? min : v > max ? max : v;
     public static float Clamp01(float v) => Clamp(v, 0, 1);

@@ -336,6 +336,23 @@ namespace Game.Tests
                     GameRun.Click("SoundSwitch");
                     SoundManager.Instance.PlaySound("消除");
                     InOrder(log.ToString(), "play event:/音效/消除");
+
+                    // A track faded in is the one playing; after a stop the next track fades in.
+                    BgMusicManager.Instance.ChangeMusic("主界面");
+                    Engine.Run(3);
+                    log.GetStringBuilder().Clear();
+                    BgMusicManager.Instance.FadeInPlay("游戏中");
+                    Engine.Run(3);
+                    BgMusicManager.Instance.ChangeMusic("主界面");
+                    Engine.Run(3);
+                    InOrder(log.ToString(), "start event:/背景音乐/游戏中 volume 0", "stop event:/背景音乐/游戏中", "start event:/背景音乐/主界面 volume 0");
+                    BgMusicManager.Instance.StopMusic();
+                    log.GetStringBuilder().Clear();
+                    BgMusicManager.Instance.ChangeMusic("游戏中");
+                    Engine.Run(0.5f);
+                    Assert.DoesNotContain("volume event:/背景音乐/游戏中 1", log.ToString());
+                    Engine.Run(1);
+                    InOrder(log.ToString(), "start event:/背景音乐/游戏中 volume 0", "volume event:/背景音乐/游戏中 1");
                     Assert.Empty(Engine.Errors);
                 }
             }
@@ -380,6 +397,14 @@ namespace Game.Tests
                 Assert.Null(GameSave.PlayerData.wxID);
                 Assert.Null(GameSave.RecordData.GetRecord(1, 1));
                 Assert.Empty(GameSave.GameDataItem.itemDict);
+
+                // A damaged save starts a new player, whose save is then written over it.
+                File.WriteAllText(Application.persistentDataPath + "/GameData/data1", "damaged");
+                run.Restart();
+                Assert.Equal(0, GameSave.PlayerData.uid);
+                run.Login();
+                run.Restart();
+                Assert.NotEqual(0, GameSave.PlayerData.uid);
                 Assert.Empty(Engine.Errors);
             }
         }
@@ -406,6 +431,14 @@ namespace Game.Tests
                 Assert.False(Shown("Spinner"));
                 Engine.Run(1);
                 Assert.Equal(1, calls);
+
+                // A callback may show the next step.
+                UIManager.Instance.ShowLoading("c", () => UIManager.Instance.ShowLoading("d", () => calls++, 0.5f), 0.2f);
+                Engine.Run(0.5f);
+                Assert.True(Shown("Spinner"));
+                Engine.Run(1);
+                Assert.Equal(2, calls);
+                Assert.False(Shown("Spinner"));
                 Assert.Empty(Engine.Errors);
             }
         }

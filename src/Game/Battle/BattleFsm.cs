@@ -464,8 +464,7 @@ namespace Game.Battle
             {
                 Debug.Log("Fail to report score");
             }, 30f);
-            // Subscribed on each entry and never removed, so entering the state again adds another
-            // handler.
+            // Subscribed on each entry and removed in OnDestroy, which RestartGame also calls.
             EventManager.Instance.AddListener<HDResponseGameover>(OnRespGameOver);
             Network.NetManager.Instance.RequestGameOver(chapter, level, GameConfs.Instance.LevelIndex.GetSerialLevel(chapter, level),
              battleFsm.LevelData.star, score, true, battleFsm.LevelData.GetItemUseInfo());
@@ -480,7 +479,7 @@ namespace Game.Battle
 
         public override void OnDestroy()
         {
-
+            EventManager.Instance.RemoveListener<HDResponseGameover>(OnRespGameOver);
         }
 
         private void OnRespGameOver(HDResponseGameover msg)
@@ -521,7 +520,7 @@ namespace Game.Battle
 
         public override void OnDestroy()
         {
-
+            EventManager.Instance.RemoveListener<HDResponseGameover>(OnRespGameOver);
         }
 
         private void OnRespGameOver(HDResponseGameover msg)

@@ -369,6 +369,11 @@ namespace Game.Battle
                  var tryPos = 0;
                  var posY = (this[0, gridsHeight - 1].transform.position.y + this[0, gridsHeight - preCubes.height].transform.position.y) / 2;
                  worldPos.y = this[0, gridsHeight - 1].transform.position.y;
+                 // Past the columns no cell matches, so the piece follows with no target.
+                 preCubes.transform.position = new Vector2(worldPos.x, posY);
+                 destPos.x = -1;
+                 destPos.y = -1;
+                 RefreshColor(0, -1);
                  for (int x = 0; x < gridsWidth; x++)
                  {
                      if (RectTransformUtility.RectangleContainsScreenPoint(this[x, gridsHeight - 1].GetComponent<RectTransform>(), worldPos))

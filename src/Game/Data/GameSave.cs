@@ -74,10 +74,10 @@ namespace Game.Data
             BinaryFormatter bf = new BinaryFormatter();                
             try
             {
-                FileStream fs = File.Open(DataPath + path, FileMode.Open);
-                T ob = (T)bf.Deserialize(fs);
-                fs.Close();
-                return ob;
+                using (FileStream fs = File.Open(DataPath + path, FileMode.Open))
+                {
+                    return (T)bf.Deserialize(fs);
+                }
             }
             catch (Exception) {
             }
