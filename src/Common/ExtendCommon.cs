@@ -26,7 +26,7 @@ namespace Common
         /// <summary>
         /// Width of the transform's RectTransform.
         /// </summary>
-        public static float GetWitdh(this Transform transform)
+        public static float GetWidth(this Transform transform)
         {
             return transform.GetComponent<RectTransform>().rect.width;
         }

@@ -322,9 +322,9 @@ namespace Game
             yield return DoFadeIn(_bgEvent);
         }
 
-        public void DoFateOutIn(float time)
+        public void DoFadeOutIn(float time)
         {
-            StartCoroutine(FateOutIn(time));
+            StartCoroutine(FadeOutIn(time));
         }
 
         /// <summary>
@@ -332,11 +332,11 @@ namespace Game
         /// over 0.1-0.9 s, ramps up over 0.9-1 s, then snaps to the original volume. This coroutine
         /// does not stop other fades first.
         /// </summary>
-        IEnumerator FateOutIn (float time)
+        IEnumerator FadeOutIn (float time)
         {
             float t = 0;
             float value = _nowVolume;
-            float orginalValue = _nowVolume;
+            float originalValue = _nowVolume;
 
             float duration = 0.1f;
             while (t < time)
@@ -345,12 +345,12 @@ namespace Game
 
                 if (t < duration)
                 {
-                    value -= orginalValue / duration * Time.deltaTime;
+                    value -= originalValue / duration * Time.deltaTime;
                 }
                 else if(t >time-duration)
                 {
                     Debug.Log("dayu");
-                    value += orginalValue / duration * Time.deltaTime;
+                    value += originalValue / duration * Time.deltaTime;
                     Debug.Log(value);
                 }
                 else
@@ -361,7 +361,7 @@ namespace Game
                 SetVolume(value);
                 yield return null;
             }
-            SetVolume(orginalValue);
+            SetVolume(originalValue);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace Game
         {
             // OnEnable runs before Start, so the response listener is already registered when the
             // request goes out.
-            NetManager.Instance.RequesetRank();
+            NetManager.Instance.RequestRank();
         }
 
         private void OnEnable()

@@ -38,19 +38,19 @@ namespace Game
         /// </summary>
         private void OnEnable()
         {
-            EventManager.Instance.AddListener<HDResponseSignin>(OnRespSinin);
-            EventManager.Instance.AddListener<HDResponseSigninExecute>(OnRespSininExcute);
+            EventManager.Instance.AddListener<HDResponseSignin>(OnRespSignin);
+            EventManager.Instance.AddListener<HDResponseSigninExecute>(OnRespSigninExecute);
             UIManager.Instance.ShowLoading(gameObject.name, () =>
             {
                 UIManager.Instance.ShowTip("网络超时！");
             }, 20);
-            NetManager.Instance.RequesetSignin();
+            NetManager.Instance.RequestSignin();
         }
 
         private void OnDisable()
         {
-            EventManager.Instance.RemoveListener<HDResponseSignin>(OnRespSinin);
-            EventManager.Instance.RemoveListener<HDResponseSigninExecute>(OnRespSininExcute);
+            EventManager.Instance.RemoveListener<HDResponseSignin>(OnRespSignin);
+            EventManager.Instance.RemoveListener<HDResponseSigninExecute>(OnRespSigninExecute);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Game
             {
                 return;
             }
-            NetManager.Instance.RequesetSigninExecute(true);
+            NetManager.Instance.RequestSigninExecute(true);
         }
 
         public void OnSignBtnClick()
@@ -113,7 +113,7 @@ namespace Game
             {
                 return;
             }
-            NetManager.Instance.RequesetSigninExecute(false);
+            NetManager.Instance.RequestSigninExecute(false);
         }
 
         public void OnCloseBtnClick()
@@ -124,7 +124,7 @@ namespace Game
         /// <summary>
         /// Hides the overlay before checking the result, so a failed reply still clears it.
         /// </summary>
-        void OnRespSinin(HDResponseSignin resp)
+        void OnRespSignin(HDResponseSignin resp)
         {
             UIManager.Instance.HideLoading(gameObject.name);
             Debug.Log(resp.GetVariablesString());
@@ -145,7 +145,7 @@ namespace Game
         /// This handler never updates data.Today. Repeat clicks are blocked only because the sign
         /// button is hidden after success.
         /// </summary>
-        void OnRespSininExcute(HDResponseSigninExecute resp)
+        void OnRespSigninExecute(HDResponseSigninExecute resp)
         {
             Debug.Log(resp.GetVariablesString());
             if (resp.Result == EnumMessageCode.Ok)

@@ -28,7 +28,7 @@ namespace Game
         /// <summary>
         /// 进入场景
         /// </summary>
-        public virtual void EnterSence()
+        public virtual void EnterScene()
         {}
     }
 }

@@ -80,7 +80,7 @@ namespace Game
                                         // The rectangle is built when the step runs rather than
                                         // when it is queued, so it uses the cube's position at
                                         // show time.
-                                        Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWitdh(), preCube.transform.GetHeight());
+                                        Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWidth(), preCube.transform.GetHeight());
                                         ShowGuide(1, rect);
                                     });
                                     // The break leaves only the cell loop, so each preview cube
@@ -93,7 +93,7 @@ namespace Game
                                     waitGuideFunc.Add(() =>
                                     {
                                         if (PlayerData.IsGuide(2)) return;
-                                        Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWitdh(), preCube.transform.GetHeight());
+                                        Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWidth(), preCube.transform.GetHeight());
                                         ShowGuide(2, rect);
                                     });
                                     break;
@@ -104,7 +104,7 @@ namespace Game
                                     waitGuideFunc.Add(() =>
                                     {
                                         if (PlayerData.IsGuide(3)) return;
-                                        Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWitdh(), preCube.transform.GetHeight());
+                                        Rect rect = new Rect(preCube.transform.position.x, preCube.transform.position.y, preCube.transform.GetWidth(), preCube.transform.GetHeight());
                                         ShowGuide(3, rect);
                                     });
                                     break;
@@ -180,7 +180,7 @@ namespace Game
                     waitGuideFunc.Add(() =>
                     {
                         Transform cube = battleFsm.PreAreas.PreCubes[0].transform;
-                        ShowGuide(101, new Rect(cube.position.x, cube.position.y, cube.GetWitdh(), cube.GetHeight()), () =>
+                        ShowGuide(101, new Rect(cube.position.x, cube.position.y, cube.GetWidth(), cube.GetHeight()), () =>
                         {
                             waitGuideFunc.Add(() =>
                             {
@@ -196,10 +196,10 @@ namespace Game
                                         waitGuideFunc.Add(() =>
                                         {
                                             Transform targetRect = battleFsm.TopUI.transform.Find("TargetsArea");
-                                            ShowGuide(104, new Rect(targetRect.position.x, targetRect.position.y, targetRect.GetWitdh(), targetRect.GetHeight()), () =>
+                                            ShowGuide(104, new Rect(targetRect.position.x, targetRect.position.y, targetRect.GetWidth(), targetRect.GetHeight()), () =>
                                             {
                                                 Transform stars = battleFsm.TopUI.transform.Find("Stars");
-                                                ShowGuide(105, new Rect(stars.position.x, stars.position.y, stars.GetWitdh(), stars.GetHeight()));
+                                                ShowGuide(105, new Rect(stars.position.x, stars.position.y, stars.GetWidth(), stars.GetHeight()));
                                             });
                                         });
                                     });
@@ -221,7 +221,7 @@ namespace Game
                         {
                             if (item.cell != null && item.cell.tagGeneric == CellGenericTag.Grape)
                             {
-                                rect = new Rect(item.transform.position.x, item.transform.position.y, item.transform.GetWitdh(), item.transform.GetHeight());
+                                rect = new Rect(item.transform.position.x, item.transform.position.y, item.transform.GetWidth(), item.transform.GetHeight());
                                 break;
                             }
                         }
@@ -230,7 +230,7 @@ namespace Game
                         ShowGuide(201, rect, () =>
                         {
                             Transform targetRect = battleFsm.TopUI.transform.Find("TargetsArea");
-                            ShowGuide(202, new Rect(targetRect.position.x, targetRect.position.y, targetRect.GetWitdh(), targetRect.GetHeight()));
+                            ShowGuide(202, new Rect(targetRect.position.x, targetRect.position.y, targetRect.GetWidth(), targetRect.GetHeight()));
                         });
                     });
                 }
@@ -242,7 +242,7 @@ namespace Game
                     waitGuideFunc.Add(() =>
                     {
                         Transform cube = battleFsm.PreAreas.PreCubes[0].transform;
-                        ShowGuide(301, new Rect(cube.position.x, cube.position.y, cube.GetWitdh(), cube.GetHeight()));
+                        ShowGuide(301, new Rect(cube.position.x, cube.position.y, cube.GetWidth(), cube.GetHeight()));
                     });
                 }
             }
@@ -267,7 +267,7 @@ namespace Game
                         {
                             if (item.cell != null && item.cell.tagExtra == CellExtraTag.Arcon)
                             {
-                                rect = new Rect(item.transform.position.x, item.transform.position.y, item.transform.GetWitdh(), item.transform.GetHeight());
+                                rect = new Rect(item.transform.position.x, item.transform.position.y, item.transform.GetWidth(), item.transform.GetHeight());
                                 break;
                             }
                         }

@@ -146,9 +146,9 @@ namespace Game
         /// </summary>
         IEnumerator DoFadeOut(FMOD.Studio.EventInstance soundEvent)
         {
-            float orignalVolume = 1;
+            float originalVolume = 1;
             float orignalVULUE = 1;
-            soundEvent.getVolume(out orignalVolume, out orignalVULUE);
+            soundEvent.getVolume(out originalVolume, out orignalVULUE);
 
             float time = 0.3f;
             float t = 0;
@@ -163,7 +163,7 @@ namespace Game
                 }
                 else
                 {
-                    var value = Mathf.Lerp(orignalVolume, 0, t/time);
+                    var value = Mathf.Lerp(originalVolume, 0, t/time);
                     soundEvent.setVolume(value);
                 }
                 yield return null;

@@ -116,17 +116,17 @@ namespace Network
             Send(msg);
         }
 
-        public void RequesetRank()
+        public void RequestRank()
         {
             Send(new HDRequestRank { Uid = GameSave.PlayerData.uid });
         }
 
-        public void RequesetSignin()
+        public void RequestSignin()
         {
             Send(new HDRequestSignin { Uid = GameSave.PlayerData.uid });
         }
 
-        public void RequesetSigninExecute(bool isAd)
+        public void RequestSigninExecute(bool isAd)
         {
             Send(new HDRequestSigninExecute { Uid = GameSave.PlayerData.uid, Isad = isAd ? EnumIs.Yes : EnumIs.No });
         }

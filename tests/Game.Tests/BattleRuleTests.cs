@@ -227,7 +227,7 @@ namespace Game.Tests
             Assert.Equal((3, 900L), (best.star, best.score));
             records.SaveLevelRecord(1, 1, 1, 1, 200, true);
             Assert.Equal((1, 200L), (best.star, best.score));
-            Assert.Equal(2, records.newsetLevel);
+            Assert.Equal(2, records.newestLevel);
         }
     }
 }

@@ -295,7 +295,7 @@ namespace Game.Battle
             ChangeStateTo(BattleState.WaitingOperation);
             // Runs after the state change, so WaitingOperation.OnEnter runs its fail check before
             // the cells are repositioned.
-            GridsManager.ResetCellsPostion();
+            GridsManager.ResetCellsPosition();
         }
 
         /// <summary>

@@ -59,9 +59,9 @@ namespace Game.Battle
 
             // Shrinks every target icon evenly when they would overflow. Example: 5 icons of 100
             // in a 400-wide parent gives 400/5/100 = 0.8.
-            if(targets.Count * targetCell.transform.GetWitdh() > targetParent.GetWitdh())
+            if(targets.Count * targetCell.transform.GetWidth() > targetParent.GetWidth())
             {
-                scale = targetParent.GetWitdh() / targets.Count / targetCell.transform.GetWitdh();
+                scale = targetParent.GetWidth() / targets.Count / targetCell.transform.GetWidth();
             }
 
             foreach(var target in targets)

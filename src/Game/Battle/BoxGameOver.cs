@@ -30,12 +30,12 @@ namespace Game.Battle
             {
                 // A full turn every 24 seconds, looping forever while the victory popup is shown.
                 light.transform.DORotate(new Vector3(0, 0, -360), 24, RotateMode.FastBeyond360).SetLoops(-1).SetEase(Ease.Linear);
-                BgMusicManager.Instance.DoFateOutIn(4);
+                BgMusicManager.Instance.DoFadeOutIn(4);
                 SoundManager.Instance.PlaySound("结算-胜利");
             }
             else
             {
-                BgMusicManager.Instance.DoFateOutIn(1.5f);
+                BgMusicManager.Instance.DoFadeOutIn(1.5f);
                 SoundManager.Instance.PlaySound("结算-失败");
             }
 

@@ -47,8 +47,8 @@ namespace Game.Battle
 
         public override void Crush(GridGeneric self)
         {
-            // Marks the row this cell sits in, using GetHorizonalGrid, for the next crush pass.
-            ExtendBattle.SetNextCrush(self.GetHorizonalGrid());
+            // Marks the row this cell sits in, using GetHorizontalGrid, for the next crush pass.
+            ExtendBattle.SetNextCrush(self.GetHorizontalGrid());
             self.SetEmpty();
             EventManager.Instance.Dispatch<string>(Events.Event_Battle_CubeCrush, guid);
         }

@@ -164,7 +164,7 @@ namespace Game.Battle
         /// The list starts with this grid, then walks left to the edge, then right to the edge. It
         /// shares the same buffer as the other helpers.
         /// </summary>
-        public List<GridGeneric> GetHorizonalGrid()
+        public List<GridGeneric> GetHorizontalGrid()
         {
             tempGridList.Clear();
             tempGridList.Add(this);

@@ -356,7 +356,7 @@ namespace Game.Battle
 
          KeyVal<float, float> cellSize;
          Coordinate2D destPos = new Coordinate2D();
-         public void HandlePostion(PreCubes preCubes, Vector2 mousePos)
+         public void HandlePosition(PreCubes preCubes, Vector2 mousePos)
          {
              Vector3 worldPos = Camera.main.ScreenToWorldPoint(new Vector3(mousePos.x, mousePos.y));
              worldPos.z = 0;
@@ -439,7 +439,7 @@ namespace Game.Battle
          /// <summary>
          /// 移动失败时重置碎片到网格。
          /// </summary>
-         public void ResetCellsPostion()
+         public void ResetCellsPosition()
          {
              foreach (GridGeneric unit in this)
              {

@@ -252,7 +252,7 @@ namespace Game.Battle
 
             draging = true;
             // The pointer is offset by half the piece height so the piece sits above the finger.
-            gridsManager.HandlePostion(this, eventData.position + new Vector2(0, Common.ExtendCommon.GetHeight(transform) / 2));
+            gridsManager.HandlePosition(this, eventData.position + new Vector2(0, Common.ExtendCommon.GetHeight(transform) / 2));
 
             //隐藏引导
             UIManager.Instance.GuideManager.HideGuide();
@@ -302,7 +302,7 @@ namespace Game.Battle
             }
 
             if(preCells == null){ return; }
-            gridsManager.HandlePostion(this, eventData.position + new Vector2(0, Common.ExtendCommon.GetHeight(transform) / 2));
+            gridsManager.HandlePosition(this, eventData.position + new Vector2(0, Common.ExtendCommon.GetHeight(transform) / 2));
         }
 
         public void OnEndDrag(PointerEventData eventData)

@@ -45,9 +45,9 @@ namespace Game.Chapter
             cellObj.Level = conf.level;
             var levelRecord = GameSave.RecordData.GetRecord(conf.chapter, conf.level);
             cellObj.star = levelRecord == null ? 0 : levelRecord.star;
-            // A level with no record is locked, unless it is the one right after newsetLevel. Any
+            // A level with no record is locked, unless it is the one right after newestLevel. Any
             // recorded level is unlocked.
-            cellObj.isLock = levelRecord == null && !(GameSave.RecordData.newsetLevel + 1 == conf.serialLevel);
+            cellObj.isLock = levelRecord == null && !(GameSave.RecordData.newestLevel + 1 == conf.serialLevel);
         }
 
         public void ShowTip()

@@ -30,7 +30,7 @@ namespace Game.Chapter
 
         /// <summary>
         /// Builds one page per chapter with its levels sorted by level number. targetPage is the
-        /// zero-based page that holds the next level after newsetLevel, and stays 0 if none
+        /// zero-based page that holds the next level after newestLevel, and stays 0 if none
         /// matches.
         /// </summary>
         void Start()
@@ -49,7 +49,7 @@ namespace Game.Chapter
                 foreach (var item in list)
                 {
                     rank.AddLevel(item);
-                    if (item.serialLevel == GameSave.RecordData.newsetLevel + 1)
+                    if (item.serialLevel == GameSave.RecordData.newestLevel + 1)
                     {
                         targetPage = i - 1;
                     }

@@ -34,7 +34,7 @@ namespace Game.Chapter
         public void pageTo(int index)
         {
             index = Mathf.Clamp(index, 0, content.childCount - 1);
-            float width = transform.GetWitdh();
+            float width = transform.GetWidth();
             for (int i = 0; i < content.childCount; i++)
             {
                 content.GetChild(i).localPosition = new Vector3(i * width, 0);

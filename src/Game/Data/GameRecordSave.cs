@@ -17,7 +17,7 @@ namespace Game.Data
         /// </summary>
         int _newestLevel;
 
-        public int newsetLevel
+        public int newestLevel
         {
             get
             {

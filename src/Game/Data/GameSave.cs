@@ -136,7 +136,7 @@ namespace Game.Data
             get { return playerData.uid; }
         }
 
-        public static void UpadateGameDataFromServer(HDResponseGamedata data) {
+        public static void UpdateGameDataFromServer(HDResponseGamedata data) {
             foreach (DataUserGameRecord item in data.Record)
             {
                 SaveLevelRecord(item.Chapter, item.Gamelevel, item.Gamelevelserial, item.Star, item.Score,true);

@@ -134,7 +134,7 @@ namespace Game.Title
             Debug.Log(msg.GetVariablesString());
             if (NetManager.LoginIn)
             {
-                GameSave.UpadateGameDataFromServer(msg);
+                GameSave.UpdateGameDataFromServer(msg);
                 if (msg.Record.Count == 0)
                 {
                     GlobalFunc.EnterLevel(1, 1);
