@@ -150,8 +150,8 @@ namespace Game
 
             // The field is written directly rather than through the property, so nothing is
             // written back to PlayerPrefs here.
-            int x = PlayerPrefs.GetInt(MUTE_KEY, 0);
-            if (x == 0)
+            int mute = PlayerPrefs.GetInt(MUTE_KEY, 0);
+            if (mute == 0)
             {
                 _mute = false;
             }

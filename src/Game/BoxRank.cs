@@ -26,7 +26,7 @@ namespace Game
         [SerializeField]
         private GameObject rank3;
 
-        Dictionary<int, GameObject> dict = new Dictionary<int, GameObject>();
+        Dictionary<int, GameObject> rankRows = new Dictionary<int, GameObject>();
 
         void Start()
         {
@@ -100,17 +100,17 @@ namespace Game
                         break;
                     default:
                         GameObject go;
-                        if (!dict.ContainsKey(data.Rank))
+                        if (!rankRows.ContainsKey(data.Rank))
                         {
                             // The clone is activated explicitly, so the cell template can stay
                             // inactive.
                             go = Instantiate(cell, viewContent);
                             go.SetActive(true);
-                            dict.Add(data.Rank, go);
+                            rankRows.Add(data.Rank, go);
                         }
                         else
                         {
-                            go = dict[data.Rank];
+                            go = rankRows[data.Rank];
                         }
                         SetInfo(go, data.Rank, data.Nickname, data.Star, data.Headimgurl);
                         break;

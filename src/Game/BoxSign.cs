@@ -19,7 +19,7 @@ namespace Game
         [SerializeField] GameObject signed;
         [SerializeField] GameObject dayObs;
 
-        HDResponseSignin data;
+        HDResponseSignin signinResp;
 
         void Start()
         {
@@ -98,8 +98,8 @@ namespace Game
         /// </summary>
         public void OnDoubleSignBtnClick()
         {
-            if (data == null) return;
-            if (data.Today == EnumIs.Yes)
+            if (signinResp == null) return;
+            if (signinResp.Today == EnumIs.Yes)
             {
                 return;
             }
@@ -108,8 +108,8 @@ namespace Game
 
         public void OnSignBtnClick()
         {
-            if (data == null) return;
-            if (data.Today == EnumIs.Yes)
+            if (signinResp == null) return;
+            if (signinResp.Today == EnumIs.Yes)
             {
                 return;
             }
@@ -131,7 +131,7 @@ namespace Game
             if (resp.Result == EnumMessageCode.Ok)
             {
                 // The reply is kept so the sign buttons can check Today later.
-                data = resp;
+                signinResp = resp;
                 Refresh(resp.SigninItem);
                 RefreshSignBtn(resp.Today == EnumIs.Yes);
             }
@@ -142,7 +142,7 @@ namespace Game
         }
 
         /// <summary>
-        /// This handler never updates data.Today. Repeat clicks are blocked only because the sign
+        /// This handler never updates signinResp.Today. Repeat clicks are blocked only because the sign
         /// button is hidden after success.
         /// </summary>
         void OnRespSigninExecute(HDResponseSigninExecute resp)

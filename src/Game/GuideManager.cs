@@ -195,8 +195,8 @@ namespace Game
                                     {
                                         waitGuideFunc.Add(() =>
                                         {
-                                            Transform targetRect = battleFsm.TopUI.transform.Find("TargetsArea");
-                                            ShowGuide(104, new Rect(targetRect.position.x, targetRect.position.y, targetRect.GetWidth(), targetRect.GetHeight()), () =>
+                                            Transform targetsArea = battleFsm.TopUI.transform.Find("TargetsArea");
+                                            ShowGuide(104, new Rect(targetsArea.position.x, targetsArea.position.y, targetsArea.GetWidth(), targetsArea.GetHeight()), () =>
                                             {
                                                 Transform stars = battleFsm.TopUI.transform.Find("Stars");
                                                 ShowGuide(105, new Rect(stars.position.x, stars.position.y, stars.GetWidth(), stars.GetHeight()));
@@ -229,8 +229,8 @@ namespace Game
                         // decides whether this level queues the step.
                         ShowGuide(201, rect, () =>
                         {
-                            Transform targetRect = battleFsm.TopUI.transform.Find("TargetsArea");
-                            ShowGuide(202, new Rect(targetRect.position.x, targetRect.position.y, targetRect.GetWidth(), targetRect.GetHeight()));
+                            Transform targetsArea = battleFsm.TopUI.transform.Find("TargetsArea");
+                            ShowGuide(202, new Rect(targetsArea.position.x, targetsArea.position.y, targetsArea.GetWidth(), targetsArea.GetHeight()));
                         });
                     });
                 }

@@ -20,8 +20,8 @@ namespace Game
                 foreach (var item in fsm.PreAreas.PreCubes)
                 {
                     GameObject go = GameObject.Instantiate(effectGO, item.transform);
-                    item.StartCoroutine(Destroy());
-                    IEnumerator Destroy()
+                    item.StartCoroutine(DestroyEffect());
+                    IEnumerator DestroyEffect()
                     {
                         yield return new WaitForSeconds(2.5f);
                         GameObject.Destroy(go);

@@ -54,8 +54,8 @@ namespace Game
                 }
 
                 EndUse(fsm, 1f);
-                grid.StartCoroutine(Destroy());
-                IEnumerator Destroy()
+                grid.StartCoroutine(DestroyEffects());
+                IEnumerator DestroyEffects()
                 {
                     yield return new WaitForSeconds(1.2f);
                     foreach (var item in goList)

@@ -19,7 +19,7 @@ namespace Game
         private List<float> angles;
 
         private Dictionary<string, CallFunc> callList = new Dictionary<string, CallFunc>();
-        private List<string> tmpList = new List<string>();
+        private List<string> dueNames = new List<string>();
 
         private int idx = 0;
 
@@ -53,7 +53,7 @@ namespace Game
                 // not be empty.
                 idx = idx >= angles.Count ? 0 : idx;
                 loadingImg.eulerAngles = new Vector3(0, 0, angles[idx]);
-                tmpList.Clear();
+                dueNames.Clear();
                 foreach (var item in callList)
                 {
                     callList[item.Key].delay -= step;
@@ -62,10 +62,10 @@ namespace Game
                         // Keys are removed and called back after the loop, because removing from
                         // a Dictionary while enumerating it throws, and a callback may show or
                         // hide entries.
-                        tmpList.Add(item.Key);
+                        dueNames.Add(item.Key);
                     }
                 }
-                foreach (var item in tmpList)
+                foreach (var item in dueNames)
                 {
                     CallFunc due;
                     // An earlier callback may have hidden this entry or shown it anew.

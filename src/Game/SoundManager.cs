@@ -43,11 +43,11 @@ namespace Game
                 // Only instances in _loopSounds are changed here, while one-shots are gated in
                 // PlaySound. Unmuting sets loops to volume 1.
                 _mute = value;
-                float x = 1;
+                float volume = 1;
                 if (_mute)
                 {
                     PlayerPrefs.SetInt(MUTE_KEY, 1);
-                    x = 0;
+                    volume = 0;
                 }
                 else
                 {
@@ -56,7 +56,7 @@ namespace Game
 
                 for (int i = 0; i < _loopSounds.Count; i++)
                 {
-                    _loopSounds[i].setVolume(x);
+                    _loopSounds[i].setVolume(volume);
                 }
             }
         }
@@ -69,8 +69,8 @@ namespace Game
             gameObject.name = "SoundManager";
             DontDestroyOnLoad(gameObject);
 
-            int x = PlayerPrefs.GetInt(MUTE_KEY, 0);
-            if (x == 0)
+            int mute = PlayerPrefs.GetInt(MUTE_KEY, 0);
+            if (mute == 0)
             {
                 _mute = false;
             }
@@ -147,8 +147,8 @@ namespace Game
         IEnumerator DoFadeOut(FMOD.Studio.EventInstance soundEvent)
         {
             float originalVolume = 1;
-            float orignalVULUE = 1;
-            soundEvent.getVolume(out originalVolume, out orignalVULUE);
+            float finalVolume = 1;
+            soundEvent.getVolume(out originalVolume, out finalVolume);
 
             float time = 0.3f;
             float t = 0;

@@ -19,7 +19,7 @@ namespace Game
 
         Dictionary<ViewType, GameObject> viewDict = new Dictionary<ViewType, GameObject>();
         Dictionary<string, GameObject> boxDict = new Dictionary<string, GameObject>();
-        List<PopUpBoxBase> currentBox = new List<PopUpBoxBase>();
+        List<PopUpBoxBase> openBoxes = new List<PopUpBoxBase>();
 
         private static UIManager instance;
         public GuideManager GuideManager
@@ -76,7 +76,7 @@ namespace Game
                 {
                     return;
                 }
-                if (currentBox.Count > 0)
+                if (openBoxes.Count > 0)
                 {
                     BackBox();
                 }
@@ -154,7 +154,7 @@ namespace Game
             PopUpBoxBase newBox = Instantiate(boxDict[boxName]).GetComponent<PopUpBoxBase>();
             // The box is pushed to the stack before its animation starts, so BackBox can close it
             // while it is still opening.
-            currentBox.Add(newBox);
+            openBoxes.Add(newBox);
             T t = newBox as T;
             newBox.GetComponent<Canvas>().renderMode = RenderMode.ScreenSpaceCamera;
             newBox.GetComponent<Canvas>().worldCamera = Camera.main;
@@ -168,28 +168,28 @@ namespace Game
 
         public void BackBox()
         {
-            if (currentBox.Count == 0)
+            if (openBoxes.Count == 0)
             {
                 return;
             }
             // The box is removed from the stack right away, but destroyed only after OnExit
             // finishes.
-            var box = currentBox[currentBox.Count - 1];
+            var box = openBoxes[openBoxes.Count - 1];
             IEnumerator Exit()
             {
                 yield return box.OnExit();
                 Destroy(box.gameObject);
             }
             StartCoroutine(Exit());
-            currentBox.RemoveAt(currentBox.Count - 1);
+            openBoxes.RemoveAt(openBoxes.Count - 1);
         }
 
         public void DestroyAllBox()
         {
-            while (currentBox.Count > 0)
+            while (openBoxes.Count > 0)
             {
-                Destroy(currentBox[currentBox.Count - 1].gameObject);
-                currentBox.RemoveAt(currentBox.Count - 1);
+                Destroy(openBoxes[openBoxes.Count - 1].gameObject);
+                openBoxes.RemoveAt(openBoxes.Count - 1);
             }
         }
 

@@ -37,7 +37,7 @@ namespace Network
         /// <summary>
         /// True once the server answered a login with Ok; false after Disconnect or a failed reconnection.
         /// </summary>
-        public static bool LoginIn { get; private set; }
+        public static bool IsLoggedIn { get; private set; }
 
         // Every reply topic: the ProtoDic topics of the HDResponse messages.
         static readonly string[] replyTopics = typeof(HDResponseLogin).Assembly.GetTypes()
@@ -78,7 +78,7 @@ namespace Network
                 {
                     if (evt == Events.Event_Net_ReconnectFail)
                     {
-                        LoginIn = false;
+                        IsLoggedIn = false;
                         sessionId = "";
                     }
                     EventManager.Instance.Dispatch(evt);
@@ -141,7 +141,7 @@ namespace Network
         /// </summary>
         public void Disconnect()
         {
-            LoginIn = false;
+            IsLoggedIn = false;
             sessionId = "";
             closing = true;
             lock (gate)
@@ -313,7 +313,7 @@ namespace Network
             var login = msg as HDResponseLogin;
             if (login != null && login.Result == EnumMessageCode.Ok)
             {
-                LoginIn = true;
+                IsLoggedIn = true;
                 sessionId = login.Sessionid;
             }
             EventManager.Instance.Dispatch(msg.GetType(), msg);
@@ -327,7 +327,7 @@ namespace Network
                 }
                 else
                 {
-                    LoginIn = false;
+                    IsLoggedIn = false;
                     sessionId = "";
                     EventManager.Instance.Dispatch(Events.Event_Net_ReconnectFail);
                 }

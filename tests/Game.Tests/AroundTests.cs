@@ -175,7 +175,7 @@ namespace Game.Tests
 
                 GameRun.Click("LogOutButton");
                 GameRun.Until(() => Shown("WechatLoginButton"));
-                Assert.False(Shown("BoxSet(Clone)") || Shown("StartButton") || NetManager.LoginIn);
+                Assert.False(Shown("BoxSet(Clone)") || Shown("StartButton") || NetManager.IsLoggedIn);
                 Assert.Equal(0, GameSave.PlayerData.uid);
                 run.Restart();
                 run.Login();

@@ -80,7 +80,7 @@ namespace Game.Tests
                 GameRun.Until(() => Shown("GameViewBattle(Clone)"));
                 Assert.Equal(uid, GameSave.PlayerData.uid);
                 Assert.Equal(2, GameSave.PlayerData.login_num);
-                Assert.True(NetManager.LoginIn);
+                Assert.True(NetManager.IsLoggedIn);
                 Assert.Empty(Engine.Errors);
             }
         }
@@ -95,7 +95,7 @@ namespace Game.Tests
                 GameSave.PlayerData.wxID = "wx_unknown";
                 GameRun.Click("WechatLoginButton");
                 GameRun.Until(() => GameSave.PlayerData.wxID == "" && !Shown("LoadingLayer(Clone)"));
-                Assert.False(NetManager.LoginIn);
+                Assert.False(NetManager.IsLoggedIn);
                 Assert.True(Shown("LoginLayer/WechatLoginButton"));
                 run.Restart();
                 Assert.Equal(1, GameSave.PlayerData.login_type);
@@ -155,7 +155,7 @@ namespace Game.Tests
                 GameRun.Until(() => Shown(Tip));
                 GameRun.Click(Tip + "/Content/OneButton/SureButton");
                 GameRun.Until(() => Shown("LoginLayer/WechatLoginButton"));
-                Assert.False(NetManager.LoginIn);
+                Assert.False(NetManager.IsLoggedIn);
                 Assert.Empty(Engine.Errors);
             }
         }
@@ -171,9 +171,9 @@ namespace Game.Tests
                 GameRun.Click("HeadIcon");
                 GameRun.Click("LogOutButton");
                 GameRun.Until(() => Shown("LoginLayer/WechatLoginButton"));
-                Assert.False(NetManager.LoginIn);
+                Assert.False(NetManager.IsLoggedIn);
                 run.Login();
-                Assert.True(NetManager.LoginIn);
+                Assert.True(NetManager.IsLoggedIn);
                 Assert.NotEqual(uid, GameSave.PlayerData.uid);
                 Assert.Empty(Engine.Errors);
             }
@@ -212,7 +212,7 @@ namespace Game.Tests
                 try
                 {
                     GameRun.Until(() => Shown(Tip), 5);
-                    Assert.False(NetManager.LoginIn);
+                    Assert.False(NetManager.IsLoggedIn);
                 }
                 finally
                 {

@@ -17,7 +17,7 @@ namespace Game.Battle
         [SerializeField]
         GameObject[] starList;
         
-        Dictionary<string, TargetCell> cellList = new Dictionary<string, TargetCell>();
+        Dictionary<string, TargetCell> targetCells = new Dictionary<string, TargetCell>();
 
         // Use this for initialization
         void Start()
@@ -53,7 +53,7 @@ namespace Game.Battle
         public void InitTargets(List<LevelConfigTarget> targets)
         {
             targetParent.RemoveAllChildren();
-            cellList.Clear();
+            targetCells.Clear();
 
             float scale = 1;
 
@@ -78,7 +78,7 @@ namespace Game.Battle
                 cell.Refresh();
 
                 // Targets must have unique guids, or Add throws.
-                cellList.Add(target.guid, cell);
+                targetCells.Add(target.guid, cell);
             }
         }
 
@@ -86,11 +86,11 @@ namespace Game.Battle
         {
             foreach(var target in data.targetList)
             {
-                if(data.crushNum.ContainsKey(target.guid) && cellList.ContainsKey(target.guid))
+                if(data.crushNum.ContainsKey(target.guid) && targetCells.ContainsKey(target.guid))
                 {
                     // The remaining count never goes below 0 once the target is exceeded.
-                    cellList[target.guid].num = Mathf.Max(0, target.num - data.crushNum[target.guid]);
-                    cellList[target.guid].Refresh();
+                    targetCells[target.guid].num = Mathf.Max(0, target.num - data.crushNum[target.guid]);
+                    targetCells[target.guid].Refresh();
                 }
             }
         }

@@ -17,7 +17,7 @@ namespace Game.Battle
         private GridLayoutGroup layoutGroup;
 
         private GridGeneric[,] gridsMap = new GridGeneric[1, 1];
-        private CrushGridManager crushGridList = new CrushGridManager();
+        private CrushGridManager crushGridManager = new CrushGridManager();
         private List<GridGeneric> fallList = new List<GridGeneric>();
         [SerializeField] private Transform cubesParent;
 
@@ -163,7 +163,7 @@ namespace Game.Battle
             bool result = false;
             // Each match found claims the current list and opens a fresh one; a list that finds
             // nothing is cleared and reused.
-            var currentList = crushGridList.GetNewList();
+            var currentList = crushGridManager.GetNewList();
             currentList.crushType = CrushType.Normal;
             foreach (GridGeneric grid in this)
             {
@@ -173,7 +173,7 @@ namespace Game.Battle
                     {
                         matchGrid.gridState = GridState.WaitingCrush;
                     }
-                    currentList = crushGridList.GetNewList();
+                    currentList = crushGridManager.GetNewList();
                     currentList.crushType = CrushType.Normal;
                     result = true;
                 }
@@ -219,7 +219,7 @@ namespace Game.Battle
             {
                 times++;
                 yield return StartCrush();
-                battleFsm.LevelData.score += crushGridList.GetScore() * times;
+                battleFsm.LevelData.score += crushGridManager.GetScore() * times;
                 
                 battleFsm.TopUI.RefreshScore(battleFsm.LevelData.score);
                 yield return Move();
@@ -230,16 +230,16 @@ namespace Game.Battle
         {
             Debug.Log("进行消除");
             var times = 0;
-            while (crushGridList.canCrush)
+            while (crushGridManager.canCrush)
             {
                 times++;
                 // Crush swaps in the waiting lists, so the loop continues as long as effect lists
                 // were queued.
-                yield return crushGridList.Crush(times);
+                yield return crushGridManager.Crush(times);
 
                 // For each tag produced by an eight-plus match, every cell with that tag is
                 // flagged for the next wave.
-                foreach (var tag in crushGridList.waitingTag)
+                foreach (var tag in crushGridManager.waitingTag)
                 {
                     foreach (GridGeneric grid in this)
                     {
@@ -249,7 +249,7 @@ namespace Game.Battle
                         }
                     }
                 }
-                crushGridList.waitingTag.Clear();
+                crushGridManager.waitingTag.Clear();
 
                 CrushGridList effectList = null;
                 // All flagged cells go into a single Effect list, which is crushed on the next
@@ -261,7 +261,7 @@ namespace Game.Battle
                         // 暂时这边只是加入到下个消除中。
                         if (effectList == null)
                         {
-                            effectList = crushGridList.GetNewList();
+                            effectList = crushGridManager.GetNewList();
                             effectList.crushType = CrushType.Effect;
                         }
 

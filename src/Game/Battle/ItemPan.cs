@@ -21,9 +21,9 @@ namespace Game.Battle
                 EndUse(fsm, 0.5f);
                 // The coroutine runs on the grid, so the effect is removed after 2.5 s even if
                 // this item object goes away.
-                grid.StartCoroutine(Se());
+                grid.StartCoroutine(DestroyEffect());
 
-                IEnumerator Se()
+                IEnumerator DestroyEffect()
                 {
                     yield return new WaitForSeconds(2.5f);
                     GameObject.Destroy(go);

@@ -18,11 +18,11 @@ namespace Game.Battle
         {
             mapParent.RemoveAllChildren();
             
-            GameObject[] tempArray = wai;
+            GameObject[] borders = wai;
             
             foreach (GridGeneric grid in gridsManager)
             {
-                int roundCount = 0;
+                int sideCount = 0;
                 bool isLeft = false;
                 bool isRight = false;
                 bool isBottom = false;
@@ -35,7 +35,7 @@ namespace Game.Battle
                     newBlock.transform.position = grid.transform.position;
                     grid.mapBlock = newBlock;
                     
-                    tempArray = wai;
+                    borders = wai;
                     
                     if (grid.left == null || grid.left.isObstacle)
                     {
@@ -55,17 +55,17 @@ namespace Game.Battle
                     }
                 }
 
-                roundCount += isLeft ? 1 : 0;
-                roundCount += isRight ? 1 : 0;
-                roundCount += isTop ? 1 : 0;
-                roundCount += isBottom ? 1 : 0;
+                sideCount += isLeft ? 1 : 0;
+                sideCount += isRight ? 1 : 0;
+                sideCount += isTop ? 1 : 0;
+                sideCount += isBottom ? 1 : 0;
 
                 // The sprite's default side is the top; each further 90° clockwise turn gives
                 // right, then bottom, then left.
-                if (roundCount == 1)
+                if (sideCount == 1)
                 {
                     // 生成单边格子。
-                    var spriteTrans = Instantiate(tempArray[roundCount - 1], mapParent).transform;
+                    var spriteTrans = Instantiate(borders[sideCount - 1], mapParent).transform;
                     spriteTrans.position = grid.transform.position;
 
                     if (isRight)
@@ -81,29 +81,29 @@ namespace Game.Battle
                         spriteTrans.localEulerAngles = new Vector3(0, 0, -270);
                     }
                 }
-                else if (roundCount == 2)
+                else if (sideCount == 2)
                 {
                     // 生成俩边的格子。
                     if (isRight && isLeft)
                     {
-                        var spriteTrans1 = Instantiate(tempArray[0], mapParent).transform;
+                        var spriteTrans1 = Instantiate(borders[0], mapParent).transform;
                         spriteTrans1.position = grid.transform.position;
                         spriteTrans1.localEulerAngles = new Vector3(0, 0, -90);
-                        var spriteTrans2 = Instantiate(tempArray[0], mapParent).transform;
+                        var spriteTrans2 = Instantiate(borders[0], mapParent).transform;
                         spriteTrans2.position = grid.transform.position;
                         spriteTrans2.localEulerAngles = new Vector3(0, 0, -270);
                     }
                     else if (isTop && isBottom)
                     {
-                        var spriteTrans1 = Instantiate(tempArray[0], mapParent).transform;
+                        var spriteTrans1 = Instantiate(borders[0], mapParent).transform;
                         spriteTrans1.position = grid.transform.position;
-                        var spriteTrans2 = Instantiate(tempArray[0], mapParent).transform;
+                        var spriteTrans2 = Instantiate(borders[0], mapParent).transform;
                         spriteTrans2.position = grid.transform.position;
                         spriteTrans2.localEulerAngles = new Vector3(0, 0, -180);
                     }
                     else
                     {
-                        var spriteTrans = Instantiate(tempArray[roundCount - 1], mapParent).transform;
+                        var spriteTrans = Instantiate(borders[sideCount - 1], mapParent).transform;
                         spriteTrans.position = grid.transform.position;
                         if (isLeft && isTop)
                         {
@@ -123,10 +123,10 @@ namespace Game.Battle
                         }
                     }
                 }
-                else if(roundCount == 3)
+                else if(sideCount == 3)
                 {
                     // 生成三边的格子。
-                    var spriteTrans = Instantiate(tempArray[roundCount - 1], mapParent).transform;
+                    var spriteTrans = Instantiate(borders[sideCount - 1], mapParent).transform;
                     spriteTrans.position = grid.transform.position;
                     // Three sides are rotated according to which side stays open, where open
                     // bottom is the default at 0°.
@@ -147,10 +147,10 @@ namespace Game.Battle
                         spriteTrans.localEulerAngles = new Vector3(0, 0, -270);
                     }
                 }
-                else if (roundCount == 4)
+                else if (sideCount == 4)
                 {
                     // 生成四面的格子。
-                    var spriteTrans = Instantiate(tempArray[roundCount - 1], mapParent).transform;
+                    var spriteTrans = Instantiate(borders[sideCount - 1], mapParent).transform;
                     spriteTrans.position = grid.transform.position;
                 }
             }

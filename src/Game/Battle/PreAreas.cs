@@ -39,7 +39,7 @@ namespace Game.Battle
         /// </summary>
         public void OperationStart()
         {
-            bool byPassOut = true;
+            bool allEmpty = true;
             foreach(PreCubes pre in preCubes)
             {
                 if (pre.preCells == null)
@@ -52,9 +52,9 @@ namespace Game.Battle
                     }
                     continue;
                 }
-                byPassOut = false;
+                allEmpty = false;
             }
-            if(byPassOut)
+            if(allEmpty)
             {
                 ResetPreCubes();
             }

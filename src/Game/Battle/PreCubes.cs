@@ -118,12 +118,12 @@ namespace Game.Battle
             }
         }
 
-        public CellGeneric[,] RandGenCells(CellGenericTag[] RandPool)
+        public CellGeneric[,] RandGenCells(CellGenericTag[] randPool)
         {
             void ResetRandPool()
             {
                 randPoolClone.Clear();
-                foreach (var cg in RandPool)
+                foreach (var cg in randPool)
                 {
                     randPoolClone.Add(cg);
                 }
@@ -185,7 +185,7 @@ namespace Game.Battle
             preCells = retGenCells;
             layoutGroup.constraintCount = width;
 
-            int tempIndex = 0;
+            int awardIndex = 0;
 
             for (int y = 0; y < map.GetLength(1); y++)
             {
@@ -194,7 +194,7 @@ namespace Game.Battle
                     if (map[x, y])
                     {
                         // A value other than 5, 6 or 7 leaves that cell null.
-                        switch(awardCellList[tempIndex])
+                        switch(awardCellList[awardIndex])
                         {
                             case 5:
                                 preCells[x, y] = GameObject.Instantiate(GameConfs.Instance.CellConfs.GetCellPrefab("CellFiveCrush"), transform).GetComponent<CellGeneric>();
@@ -207,7 +207,7 @@ namespace Game.Battle
                                 break;
                         }
 
-                        tempIndex++;
+                        awardIndex++;
                     }
                     else
                     {

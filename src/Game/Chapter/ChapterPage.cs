@@ -38,16 +38,16 @@ namespace Game.Chapter
             // Levels from another chapter are ignored.
             if (chapter != conf.chapter) return;
             chapter = conf.chapter;
-            var cellObj = Instantiate(cell, cellParent).GetComponent<LevelButton>();
+            var levelButton = Instantiate(cell, cellParent).GetComponent<LevelButton>();
             // Adding the same level twice throws, because dictionary keys must be unique.
-            levelBtnDict.Add(conf.level, cellObj);
-            cellObj.Chapter = conf.chapter;
-            cellObj.Level = conf.level;
+            levelBtnDict.Add(conf.level, levelButton);
+            levelButton.Chapter = conf.chapter;
+            levelButton.Level = conf.level;
             var levelRecord = GameSave.RecordData.GetRecord(conf.chapter, conf.level);
-            cellObj.star = levelRecord == null ? 0 : levelRecord.star;
+            levelButton.star = levelRecord == null ? 0 : levelRecord.star;
             // A level with no record is locked, unless it is the one right after newestLevel. Any
             // recorded level is unlocked.
-            cellObj.isLock = levelRecord == null && !(GameSave.RecordData.newestLevel + 1 == conf.serialLevel);
+            levelButton.isLock = levelRecord == null && !(GameSave.RecordData.newestLevel + 1 == conf.serialLevel);
         }
 
         public void ShowTip()

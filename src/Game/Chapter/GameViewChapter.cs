@@ -38,8 +38,8 @@ namespace Game.Chapter
             pageView.content.RemoveAllChildren();
             for (int i = 1; i <= levelIndex.totalChapter; i++)
             {
-                ChapterPage rank = Instantiate(page, pageView.content).GetComponent<ChapterPage>();
-                rank.Chapter = i;
+                ChapterPage chapterPage = Instantiate(page, pageView.content).GetComponent<ChapterPage>();
+                chapterPage.Chapter = i;
                 List<LevelConfig> list = new List<LevelConfig>();
                 foreach (var item in levelIndex.GetChapterLevels(i).Values)
                 {
@@ -48,7 +48,7 @@ namespace Game.Chapter
                 list.Sort((x, y) => x.level.CompareTo(y.level));
                 foreach (var item in list)
                 {
-                    rank.AddLevel(item);
+                    chapterPage.AddLevel(item);
                     if (item.serialLevel == GameSave.RecordData.newestLevel + 1)
                     {
                         targetPage = i - 1;

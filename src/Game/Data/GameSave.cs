@@ -108,22 +108,22 @@ namespace Game.Data
         }
 
         public static void UpdateUserDataFromServer(HDResponseLogin msg) {
-            DataUser raw = msg.User;
-            playerData.uid = raw.Uid;
-            playerData.nickname = raw.Nickname;
-            playerData.gender = (int)raw.Gender;
-            playerData.province = raw.Province;
-            playerData.city = raw.City;
-            playerData.country = raw.Country;
-            playerData.headimgurl = raw.Headimgurl;
-            playerData.openid = raw.Openid;
-            playerData.unionid = raw.Unionid;
-            playerData.json_rawdata = raw.JsonRawdata;
-            playerData.login_type = (int)raw.LoginType;
-            playerData.account = raw.Account;
-            playerData.isnew = (int)raw.Isnew;
-            playerData.channel = (int)raw.Channel;
-            playerData.login_num = raw.LoginNum;
+            DataUser user = msg.User;
+            playerData.uid = user.Uid;
+            playerData.nickname = user.Nickname;
+            playerData.gender = (int)user.Gender;
+            playerData.province = user.Province;
+            playerData.city = user.City;
+            playerData.country = user.Country;
+            playerData.headimgurl = user.Headimgurl;
+            playerData.openid = user.Openid;
+            playerData.unionid = user.Unionid;
+            playerData.json_rawdata = user.JsonRawdata;
+            playerData.login_type = (int)user.LoginType;
+            playerData.account = user.Account;
+            playerData.isnew = (int)user.Isnew;
+            playerData.channel = (int)user.Channel;
+            playerData.login_num = user.LoginNum;
             playerData.wxID = msg.Wxid;
 
             playerData.guideList.Clear();
@@ -162,10 +162,10 @@ namespace Game.Data
 
         public static bool IsSigned() {
             var cur = TimeZoneInfo.ConvertTime(System.DateTime.UtcNow, TimeZoneInfo.Local);  // convert to the machine's local time
-            var result = cur.DayOfYear;
-            if (result != PlayerPrefs.GetInt(signKey, 0))
+            var dayOfYear = cur.DayOfYear;
+            if (dayOfYear != PlayerPrefs.GetInt(signKey, 0))
             {
-                PlayerPrefs.SetInt(signKey, result);
+                PlayerPrefs.SetInt(signKey, dayOfYear);
                 return false;
             }
             else

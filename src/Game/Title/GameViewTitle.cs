@@ -22,7 +22,7 @@ namespace Game.Title
         /// </summary>
         void Start()
         {
-            if (NetManager.LoginIn)
+            if (NetManager.IsLoggedIn)
             {
                 ShowTitleLayer();
             }
@@ -132,7 +132,7 @@ namespace Game.Title
         {
             UIManager.Instance.HideLoading(name);
             Debug.Log(msg.GetVariablesString());
-            if (NetManager.LoginIn)
+            if (NetManager.IsLoggedIn)
             {
                 GameSave.UpdateGameDataFromServer(msg);
                 if (msg.Record.Count == 0)
