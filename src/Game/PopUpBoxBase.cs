@@ -16,7 +16,7 @@ namespace Game
             var content = transform.Find("Content");
             content.localScale = 0.4f.ToVector2();
             var tweener = content.DOScale(1, 0.3f).SetEase(Ease.OutBack);
-            yield return new UnityEngine.WaitForSeconds((float)tweener.Duration());
+            yield return new UnityEngine.WaitForSeconds(tweener.Duration());
         }
         public virtual IEnumerator OnExit()
         {

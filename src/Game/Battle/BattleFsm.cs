@@ -254,13 +254,11 @@ namespace Game.Battle
                 // when the chapter has no config.
                 if (conf.chapter == 1 && conf.level == 1)
                 {
-                    CellGenericTag[] pool = new CellGenericTag[3] { CellGenericTag.Apple, CellGenericTag.Strawberry, CellGenericTag.Orange };
-                    PreAreas.randPool = pool;
+                    PreAreas.randPool = new CellGenericTag[3] { CellGenericTag.Apple, CellGenericTag.Strawberry, CellGenericTag.Orange };
                 }
                 else if (conf.chapter == 1 && (conf.level >= 2 && conf.level <= 6))
                 {
-                    CellGenericTag[] pool = new CellGenericTag[4] { CellGenericTag.Apple, CellGenericTag.Strawberry, CellGenericTag.Orange, CellGenericTag.Grape };
-                    PreAreas.randPool = pool;
+                    PreAreas.randPool = new CellGenericTag[4] { CellGenericTag.Apple, CellGenericTag.Strawberry, CellGenericTag.Orange, CellGenericTag.Grape };
                 }
                 else
                 {
@@ -285,9 +283,7 @@ namespace Game.Battle
             PreAreas.ResetPreCubes();
             TopUI.RefreshScore(levelData.score);
             TopUI.InitTargets(conf.targetList);
-            {
-                TopUI.RefreshTargets(levelData);
-            }
+            TopUI.RefreshTargets(levelData);
 
             // Waits one frame so the UI built above is laid out before play starts and before
             // cells are moved to their grid positions.
@@ -418,7 +414,7 @@ namespace Game.Battle
 
             if (battleFsm.CheckIsFail())
             {
-                UnityEngine.Debug.Log("失败");
+                Debug.Log("失败");
                 BattleFsm.ChangeStateTo(BattleState.Fail);
                 return;
             }
@@ -779,7 +775,7 @@ namespace Game.Battle
             }
             // The returned time is the tween length plus 0.1 s of slack, so callers wait until the
             // cell is destroyed.
-            return (seq.Duration()) + 0.1f;
+            return seq.Duration() + 0.1f;
         }
     }
 }

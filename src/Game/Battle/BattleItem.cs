@@ -34,7 +34,7 @@ namespace Game.Battle
                 _num = value;
                 // Setting num also refreshes the label, so numText must be assigned before the
                 // first set.
-                numText.text = string.Format("{0}", _num.ToString());
+                numText.text = _num.ToString();
             }
         }
 

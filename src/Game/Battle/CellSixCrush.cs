@@ -27,7 +27,7 @@ namespace Game.Battle
             }
             brightStar.SetAlpha(1);
             darkStar.SetAlpha(1);
-            var seq1 = DoBreath(brightStar);
+            DoBreath(brightStar);
             var seq2 = DoBreath(darkStar);
             // Starts the second star half a cycle ahead, so the two stars pulse in turn.
             seq2.Goto(breathTime, true);

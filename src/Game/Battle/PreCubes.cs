@@ -112,7 +112,7 @@ namespace Game.Battle
                     }
                     else
                     {
-                        GameObject cell = GameObject.Instantiate(emptyObject, transform);
+                        GameObject.Instantiate(emptyObject, transform);
                     }
                 }
             }
@@ -164,7 +164,7 @@ namespace Game.Battle
                     }
                     else
                     {
-                        GameObject cell = GameObject.Instantiate(emptyObject, transform);
+                        GameObject.Instantiate(emptyObject, transform);
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace Game.Battle
                     }
                     else
                     {
-                        GameObject cell = GameObject.Instantiate(emptyObject, transform);
+                        GameObject.Instantiate(emptyObject, transform);
                     }
                 }
             }
@@ -232,7 +232,7 @@ namespace Game.Battle
                 {
                     if (cells[x, y] == CellGenericTag.None)
                     {
-                        GameObject cell = GameObject.Instantiate(emptyObject, transform);
+                        GameObject.Instantiate(emptyObject, transform);
                     }
                     else
                     {
@@ -252,7 +252,7 @@ namespace Game.Battle
 
             draging = true;
             // The pointer is offset by half the piece height so the piece sits above the finger.
-            gridsManager.HandlePosition(this, eventData.position + new Vector2(0, Common.ExtendCommon.GetHeight(transform) / 2));
+            gridsManager.HandlePosition(this, eventData.position + new Vector2(0, ExtendCommon.GetHeight(transform) / 2));
 
             //隐藏引导
             UIManager.Instance.GuideManager.HideGuide();
@@ -302,7 +302,7 @@ namespace Game.Battle
             }
 
             if(preCells == null){ return; }
-            gridsManager.HandlePosition(this, eventData.position + new Vector2(0, Common.ExtendCommon.GetHeight(transform) / 2));
+            gridsManager.HandlePosition(this, eventData.position + new Vector2(0, ExtendCommon.GetHeight(transform) / 2));
         }
 
         public void OnEndDrag(PointerEventData eventData)
@@ -330,14 +330,14 @@ namespace Game.Battle
         {
             transform.DOKill();
             // The piece rests at 0.8 scale and grows to full size only while held.
-            transform.localScale = ((0.8f).ToVector2());
+            transform.localScale = 0.8f.ToVector2();
             transform.DOScale(1f, 0.2f);
         }
 
         void ScaleBack()
         {
             transform.DOKill();
-            transform.localScale = ((0.8f).ToVector2());
+            transform.localScale = 0.8f.ToVector2();
         }
     }
 }

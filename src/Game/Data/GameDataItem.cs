@@ -10,7 +10,7 @@ namespace Game.Data
         /// <summary>
         /// Server counts replace local counts per item. Items not in the response are kept.
         /// </summary>
-        public void SetItemData(Sollavan.HDResponseItem data)
+        public void SetItemData(HDResponseItem data)
         {
             foreach(HDResponseItem.Types.ItemData itemData in data.Itemdata)
             {

@@ -56,15 +56,15 @@ namespace Game.Title
         }
 
         /// <summary>
-        /// Starts a 30-second loading overlay. If login_type is 1 and a wxID is saved, it logs in
+        /// Starts a 30-second loading overlay. If login_type is WeChat and a wxID is saved, it logs in
         /// again with that ID. Otherwise it asks the WeChat SDK for a fresh code.
         /// </summary>
         public void OnWechatLoginButtonClick()
         {
             UIManager.Instance.ShowLoading(name, LoginTimeOut, 30);
-            if (GameSave.PlayerData.login_type == 1)
+            if (GameSave.PlayerData.login_type == (int)EnumLoginType.Wechat)
             {
-                if (!Common.ExtendCommon.IsEmpty(GameSave.PlayerData.wxID))
+                if (!ExtendCommon.IsEmpty(GameSave.PlayerData.wxID))
                 {
                     //微信已经登录过，尝试二次登录
                     NetManager.Instance.TryLogin(EnumLoginType.Wechat, EnumChannel.Test, "", GameSave.PlayerData.wxID);
@@ -98,7 +98,7 @@ namespace Game.Title
         {
             loginLayer.SetActive(false);
             titleLayer.SetActive(true);
-            Common.ExtendCommon.GetHeadImg(headImg, GameSave.PlayerData.headimgurl);
+            ExtendCommon.GetHeadImg(headImg, GameSave.PlayerData.headimgurl);
             // The sign-in pop-up opens on its own only when today's sign-in isn't recorded.
             if (!GameSave.IsSigned())
             {
