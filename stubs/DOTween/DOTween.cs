@@ -23,17 +23,6 @@ namespace DG.Tweening
 
     public static class DOTween
     {
-        public static TweenerCore<float, float, FloatOptions> To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
-        {
-            return TweenManager.Add(new TweenerCore<float, float, FloatOptions>(getter, setter, endValue, duration, Lerp.Float));
-        }
-
-        public static TweenerCore<Vector2, Vector2, VectorOptions> To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
-        {
-            return TweenManager.Add(new TweenerCore<Vector2, Vector2, VectorOptions>(getter, setter, endValue, duration,
-                (s, e, p) => new Vector2(Lerp.Float(s.x, e.x, p), Lerp.Float(s.y, e.y, p))));
-        }
-
         public static TweenerCore<Vector3, Vector3, VectorOptions> To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
         {
             return TweenManager.Add(new TweenerCore<Vector3, Vector3, VectorOptions>(getter, setter, endValue, duration, Lerp.V3));
@@ -180,12 +169,6 @@ namespace DG.Tweening
         public static T SetTarget<T>(this T t, object target) where T : Tween
         {
             t.target = target;
-            return t;
-        }
-
-        public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween
-        {
-            t.onComplete = action;
             return t;
         }
 

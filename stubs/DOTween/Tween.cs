@@ -316,10 +316,6 @@ namespace DG.Tweening.Core
 
 namespace DG.Tweening.Plugins.Options
 {
-    public struct FloatOptions
-    {
-    }
-
     public struct VectorOptions
     {
     }

@@ -113,12 +113,11 @@ namespace FMOD.Studio
             return RESULT.OK;
         }
 
-        /// <summary>finalvolume is what is heard: 0 while every event is muted.</summary>
         public RESULT getVolume(out float volume, out float finalvolume)
         {
             State s = Get();
             volume = s != null ? s.volume : 0;
-            finalvolume = FMODUnity.RuntimeManager.muted ? 0 : volume;
+            finalvolume = volume;
             return s != null ? RESULT.OK : RESULT.ERR_INVALID_HANDLE;
         }
     }
@@ -134,14 +133,11 @@ namespace FMODUnity
 
     public static class RuntimeManager
     {
-        internal static bool muted;
-
         static RuntimeManager()
         {
             // Tests reset the engine between runs; the audio state goes with it.
             UnityEngine.Host.Engine.Resetting += () =>
             {
-                muted = false;
                 FMOD.Studio.EventInstance.Clear();
             };
         }
@@ -156,23 +152,9 @@ namespace FMODUnity
             return FMOD.Studio.EventInstance.Create(path);
         }
 
-        /// <summary>While muted, events still play (their state is kept) but nothing is printed as playing.</summary>
-        public static void MuteAllEvents(bool muted)
-        {
-            if (muted != RuntimeManager.muted)
-            {
-                RuntimeManager.muted = false;
-                Print(muted ? "mute all events" : "unmute all events");
-                RuntimeManager.muted = muted;
-            }
-        }
-
         internal static void Print(string line)
         {
-            if (!muted)
-            {
-                Console.WriteLine("[FMOD] " + line);
-            }
+            Console.WriteLine("[FMOD] " + line);
         }
     }
 }

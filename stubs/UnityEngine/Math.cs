@@ -19,9 +19,6 @@ public struct Vector2
     public static Vector2 zero => new(0, 0);
     public float sqrMagnitude => x * x + y * y;
     public float magnitude => (float)Math.Sqrt(sqrMagnitude);
-    public Vector2 normalized => magnitude > 1e-5f ? this / magnitude : zero;
-
-    public static float Distance(Vector2 a, Vector2 b) => (a - b).magnitude;
 
     public static Vector2 operator +(Vector2 a, Vector2 b) => new(a.x + b.x, a.y + b.y);
     public static Vector2 operator -(Vector2 a, Vector2 b) => new(a.x - b.x, a.y - b.y);
@@ -55,9 +52,6 @@ public struct Vector3
     public static Vector3 one => new(1, 1, 1);
     public float sqrMagnitude => x * x + y * y + z * z;
     public float magnitude => (float)Math.Sqrt(sqrMagnitude);
-    public Vector3 normalized => magnitude > 1e-5f ? this / magnitude : zero;
-
-    public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
     public static Vector3 Scale(Vector3 a, Vector3 b) => new(a.x * b.x, a.y * b.y, a.z * b.z);
 
     // Unsigned, in degrees.
@@ -102,8 +96,6 @@ public struct Color
     public static Color operator +(Color x, Color y) => new(x.r + y.r, x.g + y.g, x.b + y.b, x.a + y.a);
     public static Color operator -(Color x, Color y) => new(x.r - y.r, x.g - y.g, x.b - y.b, x.a - y.a);
     public static Color operator *(Color x, float d) => new(x.r * d, x.g * d, x.b * d, x.a * d);
-    public static bool operator ==(Color x, Color y) => x.Equals(y);
-    public static bool operator !=(Color x, Color y) => !x.Equals(y);
 
     public override bool Equals(object other) => other is Color c && r == c.r && g == c.g && b == c.b && a == c.a;
     public override int GetHashCode() => HashCode.Combine(r, g, b, a);
@@ -156,7 +148,6 @@ public class Gradient
 public static class Mathf
 {
     public static float Abs(float f) => Math.Abs(f);
-    public static int Abs(int i) => Math.Abs(i);
     public static float Max(float a, float b) => Math.Max(a, b);
     public static int Max(int a, int b) => Math.Max(a, b);
     public static float Sign(float f) => f >= 0 ? 1 : -1;
@@ -171,13 +162,8 @@ public static class Random
 {
     static System.Random rng = new System.Random();
 
-    public static void InitState(int seed) => rng = new System.Random(seed);
-
     // max excluded.
     public static int Range(int min, int max) => max <= min ? min : rng.Next(min, max);
-
-    // max included.
-    public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);
 
     internal static void Reset() => rng = new System.Random();
 }

@@ -81,16 +81,7 @@ public class MonoBehaviour : Behaviour
     internal bool started;
 
     public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-    public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, routine);
     public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
-
-    public void StopCoroutine(Coroutine routine)
-    {
-        if (routine != null)
-        {
-            routine.done = true;
-        }
-    }
 }
 
 public class ScriptableObject : Object

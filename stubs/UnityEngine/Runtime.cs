@@ -11,8 +11,6 @@ namespace UnityEngine;
 public static class Time
 {
     public static float deltaTime { get; internal set; }
-    public static float time => (float)Engine.now;
-    public static int frameCount => Engine.frame;
 }
 
 public class Logger
@@ -97,14 +95,8 @@ public static class Input
 
 public static class Screen
 {
-    public static int width { get; private set; } = 1080;
-    public static int height { get; private set; } = 1920;
-
-    public static void SetResolution(int width, int height, bool fullscreen)
-    {
-        Screen.width = width;
-        Screen.height = height;
-    }
+    public static int width { get; } = 1080;
+    public static int height { get; } = 1920;
 }
 
 public class YieldInstruction

@@ -5,9 +5,6 @@ namespace UnityEngine.SceneManagement;
 
 public static class SceneManager
 {
-    // Loads at the start of the next frame (Engine.LoadScene loads at once).
-    public static void LoadScene(string sceneName) => LoadSceneAsync(sceneName);
-
     // progress reaches 0.9 on the next frame; the scene loads on a frame where allowSceneActivation is true.
     public static AsyncOperation LoadSceneAsync(string sceneName)
     {

@@ -32,7 +32,6 @@ public class Transform : Component
     public Vector3 eulerAngles { get => Normalize(WorldEuler); set => localEuler = parentT == null ? value : value - parentT.WorldEuler; }
     Vector3 WorldEuler => parentT == null ? localEuler : parentT.WorldEuler + localEuler;
 
-    public void SetParent(Transform p) => SetParent(p, true);
 
     public void SetParent(Transform p, bool worldPositionStays)
     {
