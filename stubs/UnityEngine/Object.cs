@@ -81,7 +81,7 @@ public class MonoBehaviour : Behaviour
     internal bool started;
 
     public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-    public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
+    public void StopAllCoroutines() => Engine.StopCoroutines(this);
 }
 
 public class ScriptableObject : Object

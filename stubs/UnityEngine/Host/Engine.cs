@@ -272,7 +272,7 @@ public static class Engine
         }
         if (!active && b is MonoBehaviour mb)
         {
-            StopCoroutines(mb, null);
+            StopCoroutines(mb);
         }
     }
 
@@ -347,9 +347,9 @@ public static class Engine
         return co;
     }
 
-    internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
+    internal static void StopCoroutines(MonoBehaviour owner)
     {
-        foreach (var co in routines.Where(co => co.owner == (object)owner && (routine == null || co.routine == routine)))
+        foreach (var co in routines.Where(co => co.owner == (object)owner))
         {
             co.done = true;
         }
@@ -455,7 +455,7 @@ public static class Engine
             }
             if (c is MonoBehaviour m)
             {
-                StopCoroutines(m, null);
+                StopCoroutines(m);
                 if (m.awoken)
                 {
                     Message(m, "OnDestroy");
